@@ -1,0 +1,10 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Holds a flag for whether the next scene is ready, false at start.
+/// </summary>
+public class LodingManager : MonoBehaviour
+{
+    bool nextScene = false;
+}
