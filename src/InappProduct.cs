@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
 /// Holds the sold-out marker and the NGUI price label for one in-app product entry.

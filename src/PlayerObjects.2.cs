@@ -1,7 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI; // for UI Text
-using UnityStandardAssets.CrossPlatformInput;
-using UnityStandardAssets.ImageEffects;
 using UnityEngine.Advertisements;
 using UnityEngine.Purchasing;
 
