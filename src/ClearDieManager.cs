@@ -475,18 +475,18 @@ public class ClearDieManager : MonoBehaviour
 	// 엔딩 오브젝트 Setting
     private void ObjSetActive(int movienum, int strnum)
     {
-        // char_num chooses the text set: 0 accidental, 1 emotional, 2 introverted, 3 extrovert, 4
-        // normal. Any other value shows nothing, so Dell is never reached and the chain stops.
+        // char_num, in character-type order, chooses the text set: 0 normal, 1 extrovert, 2 introverted,
+        // 3 accidental, 4 emotional. Any other value shows nothing, so Dell is never reached and the chain stops.
         switch (MainButtonManager.Instance.char_num)
         {
-            case 4:
+            case 0:
 				ga_Obj.transform.GetChild(movienum).gameObject.SetActive(true);
 				ga_Obj.transform.GetChild(movienum).gameObject.GetComponent<UIButton>().tweenTarget = null;
 				AddOnClickEvent(this, ga_Obj.transform.GetChild(movienum).gameObject.GetComponent<UIButton>(), "NextButtonOn", ga_Obj.transform.GetChild(movienum).gameObject);
 				ga_Obj.transform.GetChild(movienum).GetChild(0).GetComponent<UILabel>().text = normal_cha[strnum];
 				MainMenuManager.Instance.ga_State[movienum] = true;
                 break;
-            case 3:
+            case 1:
 				ga_Obj.transform.GetChild(movienum).gameObject.SetActive(true);
 				ga_Obj.transform.GetChild(movienum).gameObject.GetComponent<UIButton>().tweenTarget = null;
 				AddOnClickEvent(this, ga_Obj.transform.GetChild(movienum).gameObject.GetComponent<UIButton>(), "NextButtonOn", ga_Obj.transform.GetChild(movienum).gameObject);
@@ -500,14 +500,14 @@ public class ClearDieManager : MonoBehaviour
 				ga_Obj.transform.GetChild(movienum).GetChild(0).GetComponent<UILabel>().text = introverted_cha[strnum];
 				MainMenuManager.Instance.ga_State[movienum] = true;
                 break;
-            case 0:
+            case 3:
 				ga_Obj.transform.GetChild(movienum).gameObject.SetActive(true);
 				ga_Obj.transform.GetChild(movienum).gameObject.GetComponent<UIButton>().tweenTarget = null;
 				AddOnClickEvent(this, ga_Obj.transform.GetChild(movienum).gameObject.GetComponent<UIButton>(), "NextButtonOn", ga_Obj.transform.GetChild(movienum).gameObject);
 				ga_Obj.transform.GetChild(movienum).GetChild(0).GetComponent<UILabel>().text = accidental_cha[strnum];
 				MainMenuManager.Instance.ga_State[movienum] = true;
                 break;
-            case 1:
+            case 4:
 				ga_Obj.transform.GetChild(movienum).gameObject.SetActive(true);
 				ga_Obj.transform.GetChild(movienum).gameObject.GetComponent<UIButton>().tweenTarget = null;
 				AddOnClickEvent(this, ga_Obj.transform.GetChild(movienum).gameObject.GetComponent<UIButton>(), "NextButtonOn", ga_Obj.transform.GetChild(movienum).gameObject);

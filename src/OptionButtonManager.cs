@@ -254,7 +254,7 @@ public class OptionButtonManager : MonoBehaviour
         GameStateManager.Instance.reviewCount += 2;
         Application.OpenURL("https://store.example/app");
         GoogleManager.instance.ReviewOut();
-        EVNENIADataManager.instance.SaveLIGDataToLocal();
+        ADHDataManager.instance.SaveLIGDataToLocal();
     }
 
     public UILabel uILabel;

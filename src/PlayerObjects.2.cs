@@ -269,6 +269,13 @@ public partial class PlayerObjects : MonoBehaviour
             }
         }
     }
+
+    // Look-back line of a proposal (60066-60073). The text data hold no proposal lines, so rather than
+    // keep the line of the event rewound before, the label is hidden while the rewind waits here.
+    void RewindGirlFriend(InteractionObject target, RewindStateStruct rewindStateStruct)
+    {
+        RewindManager.Ins.RewindLabel.gameObject.SetActive(false);
+    }
     /// <summary>
     /// Returns true only for the fixed set of ids listed below, and false for every other id. That
     /// includes unlisted ids in the same 60000 range, zero and negative values. The set is not a

@@ -67,7 +67,7 @@ public partial class PlayerObjects : MonoBehaviour
                 else
                 {
 
-                    RewindAction(inter, stackInter);
+                    JustRewindAction(inter, stackInter);
                 }
             }
         }
@@ -1280,5 +1280,40 @@ public partial class PlayerObjects : MonoBehaviour
             }
 
         }
+    }
+
+    // The car ride (60060-60065): the player rides the car bought earlier (carType 0, no car: the bus) in
+    // its riding state 19 + carType, at the car's map speed (carSpeed on top of the base speed), and
+    // cannot jump until the ride ends (EMERCAR/ADULTEMERCAR).
+    void CarProcess(InteractionObject target)
+    {
+        parentsObject.isHorse = true;
+        parentsObject.isJumpAble = false;
+        parentsObject.playerActiveState = 19 + PlayerStateManager.Instance.carType;
+        GameStateManager.Instance.entireMapSpeed.x = GameStateManager.mapSpeedX_1 * (1 + GameStateManager.Instance.carSpeed);
+    }
+
+    // The job-selection step of the adult door (70004 with several candidate jobs): a tap while the icon
+    // cycles stops it on the job it shows and applies that job with the values of the single-job branch
+    // (appearance, income with its shop bonus, money_kind_check slot, music), makes the player an adult
+    // and lets the run go on. Index k follows spr_job_kind: Doctor, Universe, Artist, SoccerPlayer,
+    // Singer, Police, FireWorker.
+    void ApplySelectedJob()
+    {
+        var icon = GameStateManager.Instance.sprIcon.GetComponent<UI2DSpriteAnimation>();
+        icon.framesPerSecond = 0;
+        int k = System.Array.IndexOf(GameStateManager.Instance.spr_job_kind, icon.frames[icon.frameIndex]);
+        string[] jobs = { "Doctor", "Universe", "Artist", "SoccerPlayer", "Singer", "Police", "FireWorker" };
+        int[] looks = { 14, 15, 16, 17, 18, 20, 57 }, shopItem = { 14, 31, 17, 18, 29, 26, -1 }, slot = { 1, 2, 3, 4, 5, 7, -1 };
+        int[] income = { 40, 48, 8, 32, 12, 20, 20 }, incomeBought = { 44, 53, 9, 35, 13, 22, 20 };
+        PlayerStateManager.Instance.playerJobName = jobs[k];
+        parentsObject.playerAppearance = looks[k];
+        PlayerStateManager.Instance.moneyIncreasement = shopItem[k] >= 0 && MainMenuManager.Instance.buy_State_2[shopItem[k]] ? incomeBought[k] : income[k];
+        if (slot[k] >= 0) PlayerStateManager.Instance.money_kind_check[slot[k]] = 0;
+        SoundManager.PlayMusic(k == 6 ? "35_bgm_Rewind1" : k == 3 || k == 4 ? "10_bgm_Soccer_Musician_1" : "11_bgm_Job1");
+        PlayerStateManager.Instance.playerAgeState = "Adult";
+        GameStateManager.Instance.start_job_sellect = false;
+        GameStateManager.Instance.isGameStart = true;
+        GameStateManager.Instance.entireMapSpeed.x = GameStateManager.mapSpeedX_1;
     }
 }

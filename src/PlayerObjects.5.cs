@@ -3,6 +3,16 @@ using System;
 
 public partial class PlayerObjects : MonoBehaviour
 {
+    // Pushes the rewind snapshot of the player and the target (as it is before the event) unless an
+    // equal one is held already.
+    void SaveData(InteractionObject target)
+    {
+        var snapshot = new RewindStateStruct(PlayerObjectManager.ins.playerAppearance, target.state, target,
+            PlayerStateManager.Instance.playerAgeState, PlayerStateManager.Instance.playerHappy, PlayerObjectManager.ins.playerActiveState);
+        if (!RewindManager.Ins.stack.Contains(snapshot))
+            RewindManager.Ins.stack.Push(snapshot);
+    }
+
     /// <summary>
     /// Handles contact with one event object. It records a rewind snapshot, applies the outcome
     /// chosen by the object's interactionID, then marks the object rewindable and reshapes its
@@ -30,21 +40,7 @@ public partial class PlayerObjects : MonoBehaviour
             // instead of the moment before it. An equal record anywhere in the stack, not only on
             // top, skips the push. Touching the same object again in the same state therefore adds
             // no second entry.
-            if (RewindManager.Ins.stack.Contains(new RewindStateStruct(PlayerObjectManager.ins.playerAppearance,
-               collision.GetComponent<InteractionObject>().state,
-               collision.GetComponent<InteractionObject>(),
-
-               PlayerStateManager.Instance.playerAgeState,
-
-               PlayerStateManager.Instance.playerHappy,
-               PlayerObjectManager.ins.playerActiveState)) == false)
-                RewindManager.Ins.stack.Push(new RewindStateStruct(PlayerObjectManager.ins.playerAppearance,
-                collision.GetComponent<InteractionObject>().state,
-                collision.GetComponent<InteractionObject>(),
-
-               PlayerStateManager.Instance.playerAgeState,
-               PlayerStateManager.Instance.playerHappy,
-               PlayerObjectManager.ins.playerActiveState));
+            SaveData(collision.GetComponent<InteractionObject>());
 
             // Ids with no case here get only the sprite reset, the snapshot and the steps after
             // the switch.
@@ -1778,7 +1774,7 @@ public partial class PlayerObjects : MonoBehaviour
                         {//자동차수집가
                             MainMenuManager.Instance.list_data[20] = MainMenuManager.Instance.list_data_end[20];
                             MainMenuManager.Instance.list_state[20] = true;
-                            PopUpManager.Instance.PopUpCreate("자동차 소집가");
+                            PopUpManager.Instance.PopUpCreate("자동차 수집가");
                             MainMenuManager.Instance.jewelryCount += 1;
                             Social.ReportProgress("ACHIEVEMENT_ID_CAR_COLLECTOR", 100.0, null);
 

@@ -20,6 +20,15 @@ public partial class PlayerObjects : MonoBehaviour {
 			yield return new WaitForSeconds(2.0f);
 		}
 	}
+	// End of old age (60107), started once: the ending begins, the funeral animation of the tile plays
+	// to its last frame, then the ending chain starts.
+	IEnumerator PlayingEnd(InteractionObject target){
+		PlayerStateManager.Instance.isEnding = true;
+		UI2DSpriteAnimation funeral = target.GetComponentInChildren<UI2DSpriteAnimation>();
+		while (funeral.frameIndex != funeral.frames.Length - 1)
+			yield return null;
+		ClearDieManager.Instance.EndingCommon();
+	}
 	/// <summary>
 	/// Runs a proposal. Interaction 60072 always succeeds; any other rolls marryPercent. Success
 	/// and failure both stop the map and set an interaction state.

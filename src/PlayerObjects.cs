@@ -35,7 +35,7 @@ public partial class PlayerObjects : MonoBehaviour
         {
             InteractionObject a = new InteractionObject();
             RewindStateStruct r = new RewindStateStruct();
-            RewindAction(a, r);
+            JustRewindAction(a, r);
             RewindInterAction(a, r);
             Collider2D s = new Collider2D();
             EventTriggerChoiceCheck(s);
@@ -77,6 +77,8 @@ public partial class PlayerObjects : MonoBehaviour
             UpdateCloth();
         }
         GetSkill();
+        if (GameStateManager.Instance.start_job_sellect && Input.GetMouseButtonDown(0))
+            ApplySelectedJob();
         if (Input.GetKeyDown(KeyCode.S))
         {
             // Keeps the speed from before the stop in tmpMapSpeed.
@@ -358,6 +360,17 @@ public partial class PlayerObjects : MonoBehaviour
             HeatFire();
         }
     }
+
+    // Hurt feedback of a fire hit: the fire-fighting run and jump sprites flash red for 0.2 s (nothing on
+    // player objects without them).
+    void HeatFire()
+    {
+        if (adultFireSpr == null || adultFireSprJump == null) return;
+        adultFireSpr.color = adultFireSprJump.color = Color.red;
+        Invoke("CoolFire", 0.2f);
+    }
+
+    void CoolFire() { adultFireSpr.color = adultFireSprJump.color = Color.white; }
 
 
 

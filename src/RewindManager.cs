@@ -87,7 +87,7 @@ public class RewindManager : MonoBehaviour
         try
         {
             curtain.gameObject.SetActive(true);            
-            EVNENIADataManager.instance.SaveLIGDataToLocal();
+            ADHDataManager.instance.SaveLIGDataToLocal();
 
             StartCoroutine(PlayingEnd());
         }

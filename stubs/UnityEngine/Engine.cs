@@ -274,7 +274,7 @@ namespace UnityEngine
         /// <summary>Destroys every object and clears time, input and the loaded preferences.</summary>
         public static void Reset()
         {
-            foreach (var g in Engine.objects.Where(g => g.transform.parent == null).ToList()) { g.destroyed = true; }
+            foreach (var g in Engine.objects) { g.destroyed = true; g.components.ForEach(c => c.destroyed = true); }
             Engine.objects.Clear();
             Engine.routines.Clear();
             Engine.invokes.Clear();

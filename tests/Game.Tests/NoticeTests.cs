@@ -1,8 +1,6 @@
 using UnityEngine;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 // J13: achievement notices queue and show one at a time for 3 s each.
 public class NoticeTests
 {

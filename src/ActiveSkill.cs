@@ -1,0 +1,6 @@
+using UnityEngine;
+
+// The hobby (active) skill button of the play screen (RewindManager keeps it).
+public class ActiveSkill : MonoBehaviour
+{
+}

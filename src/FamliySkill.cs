@@ -1,0 +1,6 @@
+using UnityEngine;
+
+// The family skill button of the play screen (RewindManager keeps it).
+public class FamliySkill : MonoBehaviour
+{
+}

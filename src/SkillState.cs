@@ -1,0 +1,6 @@
+using UnityEngine;
+
+// Marks the skill display under a player object (PlayerObjects keeps it).
+public class SkillState : MonoBehaviour
+{
+}

@@ -1,0 +1,27 @@
+// Stand-in for Unity Ads (UnityEngine.Advertisements): ready once initialized; a shown video reports finished.
+using System;
+
+namespace UnityEngine.Advertisements
+{
+    public enum ShowResult { Failed, Skipped, Finished }
+
+    public class ShowOptions
+    {
+        public Action<ShowResult> resultCallback;
+    }
+
+    public static class Advertisement
+    {
+        public static bool isInitialized { get; private set; }
+
+        public static void Initialize(string gameId, bool testMode = false) => isInitialized = true;
+
+        public static bool IsReady(string placementId) => isInitialized;
+
+        public static void Show(string placementId, ShowOptions options)
+        {
+            Debug.Log("Ad video " + placementId);
+            options?.resultCallback?.Invoke(IsReady(placementId) ? ShowResult.Finished : ShowResult.Failed);
+        }
+    }
+}
