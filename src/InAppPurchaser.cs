@@ -22,7 +22,6 @@ public class InAppPurchaser : MonoBehaviour, IStoreListener
     public string[] productIds = { "gem_10", "gem_60", "gem_150", "gem_600", "set_police", "set_fireman" };
     static readonly int[] productGems = { 10, 60, 150, 600, 150, 150 };
     const int PoliceSet = 4;
-    const int FiremanSet = 5;
 
     public bool _iapInitComplete;
     IStoreController store;
@@ -44,18 +43,8 @@ public class InAppPurchaser : MonoBehaviour, IStoreListener
         _iapInitComplete = true;
     }
 
-    public void OnInitializeFailed(InitializationFailureReason error)
-    {
-        Debug.Log("IAP init failed: " + error);
-    }
-
-    public void clickBuyBtn(int index)
-    {
-        clickBuyBtn(index, null);
-    }
-
-    /// <summary>Asks the store for product index; a bought set shows the button passed as bought.</summary>
-    public void clickBuyBtn(int index, GameObject button)
+    /// <summary>Asks the store for product index; a paid police set shows the button passed as bought.</summary>
+    public void clickBuyBtn(int index, GameObject button = null)
     {
         if (!_iapInitComplete)
         {
@@ -75,15 +64,15 @@ public class InAppPurchaser : MonoBehaviour, IStoreListener
             GrantJob(index);
             MainMenuManager.Instance.movie_skip_count += 20;
             MainMenuManager.Instance.movie_skip = true;
-            if (buyButton != null)
-            {
-                buyButton.transform.GetChild(3).gameObject.SetActive(true);
-                buyButton.transform.GetChild(2).gameObject.SetActive(false);
-                buyButton.GetComponent<UIButton>().enabled = false;
-            }
+        }
+        if (index == PoliceSet && buyButton != null)
+        {
+            // The bought look Jewelry_Button gives an owned police set.
+            buyButton.transform.GetChild(3).gameObject.SetActive(true);
+            buyButton.transform.GetChild(2).gameObject.SetActive(false);
+            buyButton.GetComponent<UIButton>().enabled = false;
         }
         ADHDataManager.instance.SaveLIGDataToLocal();
-        ServerManager.instance.UserDataBackup();
         return PurchaseProcessingResult.Complete;
     }
 
@@ -100,7 +89,7 @@ public class InAppPurchaser : MonoBehaviour, IStoreListener
         {
             return;
         }
-        for (int i = PoliceSet; i <= FiremanSet; i++)
+        for (int i = PoliceSet; i < productIds.Length; i++)
         {
             if (store.products.WithID(productIds[i]).hasReceipt)
             {

@@ -4,13 +4,12 @@ using System;
 [Serializable]
 public class LIGDataClass
 {
-    // MainMenuManager
+    // MainMenuManager (not jewelryCount: a life's count, turned into gems at its end and reset only by the reload)
     public int Jewelry;
     public bool movie_skip;
     public int movie_skip_count;
     public bool[] buy_State_1;
     public bool[] buy_State_2;
-    public int first_buy;
     public int police_buy;
     public bool isFireWork;
     public int[] list_data;
@@ -53,7 +52,6 @@ public class LIGDataClass
         movie_skip_count = menu.movie_skip_count;
         buy_State_1 = menu.buy_State_1;
         buy_State_2 = menu.buy_State_2;
-        first_buy = menu.first_buy;
         police_buy = menu.police_buy;
         isFireWork = menu.isFireWork;
         list_data = menu.list_data;
@@ -95,7 +93,6 @@ public class LIGDataClass
         menu.movie_skip_count = movie_skip_count;
         CopyInto(buy_State_1, menu.buy_State_1);
         CopyInto(buy_State_2, menu.buy_State_2);
-        menu.first_buy = first_buy;
         menu.police_buy = police_buy;
         menu.isFireWork = isFireWork;
         CopyInto(list_data, menu.list_data);

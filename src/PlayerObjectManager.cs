@@ -100,8 +100,9 @@ public class PlayerObjectManager : MonoBehaviour
         StartCoroutine(PlayThrough(tmpInteractive, ResumeRewind));
     }
 
-    /// <summary>Replays an event without a look-back line: the object plays it in the recorded state, then the
-    /// player shows again and the map runs back.</summary>
+    /// <summary>Plays an event with the player inside the object (forward, or replayed without a look-back line in the
+    /// rewind): the object plays it in the given state, then the player shows again and the map runs on (back, in the
+    /// rewind); going forward the player may jump, use skills and pause again.</summary>
     public void StartInteractive(InteractionObject target, int state)
     {
         target.state = state;
@@ -109,7 +110,11 @@ public class PlayerObjectManager : MonoBehaviour
         StartCoroutine(PlayThrough(target, () =>
         {
             PlayerStateActivetrue();
-            GameStateManager.Instance.entireMapSpeed.x = GameStateManager.mapSpeedX_Rewind;
+            bool rewind = GameStateManager.Instance.IsRewind;
+            GameStateManager.Instance.entireMapSpeed.x = rewind ? GameStateManager.mapSpeedX_Rewind : GameStateManager.mapSpeedX_1;
+            if (rewind) return;
+            isJumpAble = isSkillAble = true;
+            GameStateManager.Instance.map_option = PlayerStateManager.Instance.isEvnetDoing = false;
         }));
     }
 

@@ -338,7 +338,7 @@ public partial class PlayerObjects : MonoBehaviour
                         // This runs when zero or one job was counted. With zero counted and no
                         // flag 0 or 6, playerJobName keeps its earlier value, and the switch
                         // matches only if that value is one of the listed names.
-                        if (!GameStateManager.Instance.start_job_sellect)
+                        applyJob = () =>
                         {
                             switch (PlayerStateManager.Instance.playerJobName)
                             {
@@ -478,7 +478,8 @@ public partial class PlayerObjects : MonoBehaviour
                             // assignment. Because this is inside the single-job branch, the age
                             // state stays unchanged while the menu is pending.
                             PlayerStateManager.Instance.playerAgeState = "Adult";
-                        }
+                        };
+                        if (!GameStateManager.Instance.start_job_sellect) applyJob();
                     }
                     if (PlayerStateManager.Instance.isBullyWith)
                     {
@@ -1294,25 +1295,17 @@ public partial class PlayerObjects : MonoBehaviour
     }
 
     // The job-selection step of the adult door (70004 with several candidate jobs): a tap while the icon
-    // cycles stops it on the job it shows and applies that job with the values of the single-job branch
-    // (appearance, income with its shop bonus, money_kind_check slot, music), makes the player an adult
-    // and lets the run go on. Index k follows spr_job_kind: Doctor, Universe, Artist, SoccerPlayer,
-    // Singer, Police, FireWorker.
+    // cycles stops it on the job it shows (spr_job_kind order), the single-job branch kept in applyJob
+    // applies that job, and the run goes on.
+    System.Action applyJob;
     void ApplySelectedJob()
     {
         var icon = GameStateManager.Instance.sprIcon.GetComponent<UI2DSpriteAnimation>();
         icon.framesPerSecond = 0;
-        int k = System.Array.IndexOf(GameStateManager.Instance.spr_job_kind, icon.frames[icon.frameIndex]);
         string[] jobs = { "Doctor", "Universe", "Artist", "SoccerPlayer", "Singer", "Police", "FireWorker" };
-        int[] looks = { 14, 15, 16, 17, 18, 20, 57 }, shopItem = { 14, 31, 17, 18, 29, 26, -1 }, slot = { 1, 2, 3, 4, 5, 7, -1 };
-        int[] income = { 40, 48, 8, 32, 12, 20, 20 }, incomeBought = { 44, 53, 9, 35, 13, 22, 20 };
-        PlayerStateManager.Instance.playerJobName = jobs[k];
-        parentsObject.playerAppearance = looks[k];
-        PlayerStateManager.Instance.moneyIncreasement = shopItem[k] >= 0 && MainMenuManager.Instance.buy_State_2[shopItem[k]] ? incomeBought[k] : income[k];
-        if (slot[k] >= 0) PlayerStateManager.Instance.money_kind_check[slot[k]] = 0;
-        SoundManager.PlayMusic(k == 6 ? "35_bgm_Rewind1" : k == 3 || k == 4 ? "10_bgm_Soccer_Musician_1" : "11_bgm_Job1");
-        PlayerStateManager.Instance.playerAgeState = "Adult";
+        PlayerStateManager.Instance.playerJobName = jobs[System.Array.IndexOf(GameStateManager.Instance.spr_job_kind, icon.frames[icon.frameIndex])];
         GameStateManager.Instance.start_job_sellect = false;
+        applyJob();
         GameStateManager.Instance.isGameStart = true;
         GameStateManager.Instance.entireMapSpeed.x = GameStateManager.mapSpeedX_1;
     }

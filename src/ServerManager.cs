@@ -44,7 +44,7 @@ public class ServerManager : MonoBehaviour
         ShowPopup(texts[lang > 0 && lang < texts.Length ? lang : 0]);
     }
 
-    /// <summary>Loads the local save into the managers; with no save, or one that cannot be read, the defaults stand.</summary>
+    /// <summary>Loads the local save into the managers and applies the equipped room items; with no save, or one that cannot be read, the defaults stand.</summary>
     public void InitSetting()
     {
         string json = ADHDataManager.instance.LoadJsonFromLocal();
@@ -62,7 +62,8 @@ public class ServerManager : MonoBehaviour
             Debug.LogWarning("The save cannot be read and is ignored: " + e.Message);
             return;
         }
-        data?.ApplyValues();
+        data.ApplyValues();
+        MainButtonManager.Instance.BabyRoomInit();
     }
 
     /// <summary>After sign-in: a player without a local save gets the backup the server keeps for this id.</summary>

@@ -6,9 +6,8 @@ using System.Linq;
 namespace UnityEngine.Purchasing
 {
     public enum ProductType { Consumable, NonConsumable }
-    public enum InitializationFailureReason { PurchasingUnavailable }
-    public enum PurchaseFailureReason { PaymentDeclined, DuplicateTransaction }
-    public enum PurchaseProcessingResult { Complete, Pending }
+    public enum PurchaseFailureReason { PaymentDeclined }
+    public enum PurchaseProcessingResult { Complete }
 
     public class ProductDefinition
     {
@@ -27,7 +26,7 @@ namespace UnityEngine.Purchasing
 
     public class ProductCollection
     {
-        public Product[] all { get; }
+        readonly Product[] all;
         internal ProductCollection(IEnumerable<ProductDefinition> definitions) { all = definitions.Select(d => new Product(d)).ToArray(); }
         public Product WithID(string id) => all.FirstOrDefault(p => p.definition.id == id);
     }
@@ -49,7 +48,6 @@ namespace UnityEngine.Purchasing
     public interface IStoreListener
     {
         void OnInitialized(IStoreController controller, IExtensionProvider extensions);
-        void OnInitializeFailed(InitializationFailureReason error);
         PurchaseProcessingResult ProcessPurchase(PurchaseEventArgs e);
         void OnPurchaseFailed(Product product, PurchaseFailureReason reason);
     }
@@ -71,7 +69,7 @@ namespace UnityEngine.Purchasing
     public static class UnityPurchasing
     {
         public static void Initialize(IStoreListener listener, ConfigurationBuilder builder) =>
-            listener.OnInitialized(new StandInStore(listener, builder.products), new StandInStore.Extensions());
+            listener.OnInitialized(new StandInStore(listener, builder.products), null);
     }
 
     /// <summary>Test hook: the next purchase is answered paid (once).</summary>
@@ -83,8 +81,6 @@ namespace UnityEngine.Purchasing
 
     class StandInStore : IStoreController
     {
-        internal class Extensions : IExtensionProvider { }
-
         readonly IStoreListener listener;
         public ProductCollection products { get; }
 
@@ -99,13 +95,13 @@ namespace UnityEngine.Purchasing
             Product product = products.WithID(productId);
             bool paid = BillingStandIn.payNext;
             BillingStandIn.payNext = false;
-            if (product.hasReceipt) listener.OnPurchaseFailed(product, PurchaseFailureReason.DuplicateTransaction);
-            else if (!paid) listener.OnPurchaseFailed(product, PurchaseFailureReason.PaymentDeclined);
-            else
+            if (!paid)
             {
-                product.hasReceipt = product.definition.type == ProductType.NonConsumable;
-                listener.ProcessPurchase(new PurchaseEventArgs(product));
+                listener.OnPurchaseFailed(product, PurchaseFailureReason.PaymentDeclined);
+                return;
             }
+            product.hasReceipt = product.definition.type == ProductType.NonConsumable;
+            listener.ProcessPurchase(new PurchaseEventArgs(product));
         }
     }
 }

@@ -253,7 +253,11 @@ namespace UnityEngine
         {
             foreach (var (self, other) in new[] { (p.a, p.b), (p.b, p.a) })
                 if (!self.destroyed && !other.destroyed)
-                    foreach (var m in self.gameObject.components.OfType<MonoBehaviour>().Where(Runs).ToList()) Call(m, message, other);
+                    foreach (var m in self.gameObject.components.OfType<MonoBehaviour>().Where(Runs).ToList())
+                    {
+                        if (!m.started) { m.started = true; Call(m, "Start"); }
+                        Call(m, message, other);
+                    }
         }
     }
 
