@@ -170,11 +170,18 @@ namespace UnityEngine
         public Quaternion rotation = Quaternion.identity;
         public Quaternion localRotation = Quaternion.identity;
 
+        /// <summary>World position: the parents' positions and scales applied (no rotation).</summary>
         public Vector3 position
         {
-            get => parent == null ? localPosition : parent.position + localPosition;
-            set => localPosition = parent == null ? value : value - parent.position;
+            get => parent == null ? localPosition : parent.position + Vector3.Scale(parent.lossyScale, localPosition);
+            set
+            {
+                if (parent == null) { localPosition = value; return; }
+                Vector3 d = value - parent.position, s = parent.lossyScale;
+                localPosition = new Vector3(d.x / s.x, d.y / s.y, d.z / s.z);
+            }
         }
+        public Vector3 lossyScale => parent == null ? localScale : Vector3.Scale(parent.lossyScale, localScale);
         public Transform root => parent == null ? this : parent.root;
         public int childCount => children.Count;
         public Transform GetChild(int index) => children[index];

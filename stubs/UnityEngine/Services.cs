@@ -159,10 +159,13 @@ namespace UnityEngine
     public class BoxCollider2D : Collider2D
     {
         public Vector2 size = Vector2.one;
+        /// <summary>Offset and size are in the object's own units, scaled like its position.</summary>
         internal bool Overlaps(BoxCollider2D o)
         {
-            Vector2 a = transform.position + (Vector3)offset, b = o.transform.position + (Vector3)o.offset;
-            return Math.Abs(a.x - b.x) * 2 < size.x + o.size.x && Math.Abs(a.y - b.y) * 2 < size.y + o.size.y;
+            Vector3 s = transform.lossyScale, os = o.transform.lossyScale;
+            Vector3 a = transform.position + Vector3.Scale(offset, s), b = o.transform.position + Vector3.Scale(o.offset, os);
+            return Math.Abs(a.x - b.x) * 2 < Math.Abs(size.x * s.x) + Math.Abs(o.size.x * os.x)
+                && Math.Abs(a.y - b.y) * 2 < Math.Abs(size.y * s.y) + Math.Abs(o.size.y * os.y);
         }
     }
 

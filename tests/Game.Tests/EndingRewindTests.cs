@@ -92,8 +92,6 @@ public class EndingRewindTests
         Assert.True(PlayScene.Until(() => dog.transform.position.x < 1));
         ChoiceButtonManager.instance.ChoiceButtonClick();
         Assert.True(PlayScene.Until(() => dog.state == 1 && GameStateManager.Instance.entireMapSpeed.x < 0, 10));
-        // The event widened the dog's collider by the game's 100 pixels; the stand-in has no UI scale, so back to its size.
-        dog.GetComponent<BoxCollider2D>().size = Vector2.one;
         Assert.True(PlayScene.Until(() => dog.transform.position.x < -2));
         Assert.Equal(2, RewindManager.Ins.stack.Count);
         Assert.Equal(1, door.state);

@@ -24,9 +24,8 @@ public class LifeEventTests
 
     static InteractionObject last;
 
-    /// <summary>A choice tile at the player (with what its case needs on it; the tile chosen before is passed and gone):
-    /// once the prompt shows, the choice button is clicked and the next frame takes the choice; rolls (if given) are what
-    /// Percent_Calculation draws.</summary>
+    /// <summary>A choice tile at the player (built as its case needs; the one before is passed and gone): the prompt shows,
+    /// the choice button is clicked, the next frame takes the choice (rolls: what Percent_Calculation draws).</summary>
     static InteractionObject Choose(int id, Action<InteractionObject> build = null, params Func<int, bool>[] rolls)
     {
         Assert.True(PlayScene.Until(() => PlayScene.Body.gameObject.activeSelf, 5));
@@ -55,38 +54,44 @@ public class LifeEventTests
     public void LifeEventsAsPlayed()
     {
         PlayScene.Story();
+        // Tiles come by as the map scrolls: the prompt shows on contact and goes when a tile is passed unchosen.
+        var passed = PlayScene.Tile(60011, 2);
+        passed.isChoiceActive = true;
+        Assert.True(PlayScene.Until(() => Prompt.activeSelf, 3));
+        Assert.True(PlayScene.Until(() => !Prompt.activeSelf, 3));
+        Assert.Equal(0, passed.state);
+        // The parents: chosen while touching, the baby is held (appearance 5) and happier.
+        var parents = PlayScene.Tile(60000, 2);
+        parents.isChoiceActive = true;
+        Assert.True(PlayScene.Until(() => Prompt.activeSelf, 3));
+        Click();
+        Assert.Equal((2, 5), (parents.state, PlayScene.Player.playerAppearance));
+        Assert.Equal(0.1f, PS.playerHappy, 3);
         // The dog: the player goes into the tile's play, the map waits, then the player shows again and the run goes on.
-        var dog = PlayScene.Tile(60002, 3);
+        var dog = PlayScene.Tile(60002, 0);
         dog.isChoiceActive = true;
-        Assert.True(PlayScene.Until(() => Prompt.activeSelf, 5));
-        ChoiceButtonManager.instance.ChoiceButtonClick();
         EngineHost.Frame();
-        Assert.False(Prompt.activeSelf);
-        Assert.False(PlayScene.Body.gameObject.activeSelf);
+        Click();
+        Assert.False(Prompt.activeSelf || PlayScene.Body.gameObject.activeSelf);
         Assert.Equal(0f, GS.entireMapSpeed.x);
-        Assert.Equal(0.04f, PS.playerHappy, 3);
+        Assert.Equal(0.14f, PS.playerHappy, 3);
         Assert.True(PS.isDogWith && dog.isRewindObject);
-        Assert.Equal(101f, dog.GetComponent<BoxCollider2D>().size.x);
+        Assert.Equal(200f, dog.GetComponent<BoxCollider2D>().size.x);   // the player's width + 100
         Assert.True(PlayScene.Until(() => PlayScene.Body.gameObject.activeSelf, 3));
-        Assert.Equal(GameStateManager.mapSpeedX_1, GS.entireMapSpeed.x);
-        Assert.True(PlayScene.Player.isJumpAble && !GS.map_option);
+        Assert.True(GS.entireMapSpeed.x == GameStateManager.mapSpeedX_1 && PlayScene.Player.isJumpAble && !GS.map_option);
 
         // School: the door makes a student; a classmate on the way home becomes a friend, another (rolled) likes us.
         Assert.True(PlayScene.Reach(PlayScene.Tile(70001, 2)));
         Assert.Equal(7, PlayScene.Player.playerAppearance);
-        var home = Choose(60014);
-        Assert.Equal(1, home.state);
-        Assert.Equal(1, PS.friendCount);
-        Assert.Equal(0.12f, PS.playerHappy, 3);
+        Assert.Equal((1, 1), (Choose(60014).state, PS.friendCount));
+        Assert.Equal(0.22f, PS.playerHappy, 3);
         Choose(60010, null, r => r < 50);
-        Assert.Equal(new[] { 0 }, PS.friendData);
-        Assert.Equal(1f, PS.fame);
+        Assert.Equal((0, 1f), (PS.friendData.Single(), PS.fame));
 
         // A fireman's rescue (rolled at 70): money, fame and happiness.
         Choose(60138, null, r => r < 70);
-        Assert.Equal(100, PS.money);
-        Assert.Equal(4f, PS.fame);
-        Assert.Equal(0.2f, PS.playerHappy, 3);
+        Assert.Equal((100, 4f), (PS.money, PS.fame));
+        Assert.Equal(0.3f, PS.playerHappy, 3);
         Assert.True(PlayScene.Until(() => PlayScene.Body.gameObject.activeSelf && GS.entireMapSpeed.x < 0, 3));
         Assert.Empty(EngineHost.errors);
     }
@@ -97,20 +102,18 @@ public class LifeEventTests
         PlayScene.Story();
         // Classmates succeed below 50: a friend and fame; at 50 they refuse, and the fourth refusal in all is an achievement.
         Choose(60011, null, r => r == 49);
-        Assert.Equal(new[] { 1 }, PS.friendData);
-        Assert.Equal(1, PS.schoolFriendCount);
+        Assert.Equal((1, 1), (PS.friendData.Single(), PS.schoolFriendCount));
         for (int i = 0; i < 3; i++) Assert.Equal(2, Choose(60012, null, r => r == 50).state);
-        Assert.Equal(3, GS.friend_reject_Ac35);
         Assert.False(MM.list_state[35]);
-        PS.isBullyWith = true;                         // with the bully nobody rolls: refused, but paid
+        Choose(60009);                                 // the bully and his friend join: with him nobody rolls
+        Assert.Equal((12, 2), (PlayScene.Player.playerAppearance, PS.friendCount));
+        Assert.True(SubObjectManager.ins.subObjects[1].activeSelf);
         var bullied = Choose(60013);
-        Assert.Equal(new[] { 1 }, PS.friendData);
-        Assert.Equal(50, PS.money);
-        Assert.Equal(0f, PS.fame);
+        Assert.Equal(new[] { 1, 4, 5 }, PS.friendData);
+        Assert.Equal((50, -2f), (PS.money, PS.fame));
         Assert.NotNull(bullied.transform.Find("BullyIcon(Clone)"));
-        Assert.True(MM.list_state[35]);
+        Assert.True(MM.list_state[35] && MM.jewelryCount == 0);
         Popped("나는 친구가 적다");
-        Assert.Equal(0, MM.jewelryCount);
 
         // The clerk's day: 10 % big success, then 60 % success, else failure.
         Assert.Equal(2, Choose(60021, null, r => r < 10).state);
@@ -120,6 +123,7 @@ public class LifeEventTests
         Assert.Equal(3, Choose(60021, null, r => r >= 10, r => r >= 60).state);
         Assert.Equal((3, 350), (PS.isClerkBIgSuccess, PS.money));
         Assert.Equal(0.24f + 0.08f - 0.01f, PS.playerHappy, 3);
+        Assert.Empty(EngineHost.errors);
     }
 
     static void Lover(InteractionObject t)
@@ -136,24 +140,18 @@ public class LifeEventTests
         PS.flowerType = 1;
         // A proposal succeeds below marryPercent (50), then the wedding shows and the run goes on.
         var first = Choose(60066, Lover, r => r == 49);
-        Assert.Equal(1, first.state);
         Assert.True(PS.isMarried);
-        Assert.Equal(1, PS.girlFriendType);
-        Assert.Equal(13, PlayScene.Player.playerActiveState);
+        Assert.Equal((1, 1, 13), (first.state, PS.girlFriendType, PlayScene.Player.playerActiveState));
         Assert.True(first.GetComponent<ProposeTileManager>().marrageTime.activeSelf);
         Assert.True(PlayScene.Until(() => GS.entireMapSpeed.x < 0 && !PS.isEvnetDoing, 3));
         // At 50 she says no: counted toward the achievement of the first love that always says yes after three.
         PS.isMarried = false;
         GS.wife_Ac39 = 2;
         var no = Choose(60067, Lover, r => r == 50);
-        Assert.Equal(2, no.state);
-        Assert.Equal(16, PlayScene.Player.playerActiveState);
-        Assert.Equal((3, 0), (GS.wife_Ac39, GS.ex_GirlType));
+        Assert.Equal((2, 16, 3, 0), (no.state, PlayScene.Player.playerActiveState, GS.wife_Ac39, GS.ex_GirlType));
         Assert.True(PlayScene.Until(() => GS.entireMapSpeed.x < 0, 3));
         Choose(60072, Lover);
-        Assert.True(PS.isMarredWithFirstLove);
-        Assert.Equal(7, PS.girlFriendType);
-        Assert.True(MM.list_state[39] && MM.list_state[29]);
+        Assert.True(PS.isMarredWithFirstLove && PS.girlFriendType == 7 && MM.list_state[39] && MM.list_state[29]);
         Popped("절망의 끝에서");
         Popped("첫사랑...");
         Assert.Empty(EngineHost.errors);
@@ -181,14 +179,16 @@ public class LifeEventTests
         // Busking pays five wages once: 35 with shop item 29 (32 without); later busking pays nothing.
         MM.buy_State_2[29] = true;
         int money = PS.money;
-        Choose(60051, t => { var a = With<AdultTileManager>(t); a.tribute = Obj("Tribute"); });
-        Assert.Equal(money + 175, PS.money);
-        Choose(60051, t => { var a = With<AdultTileManager>(t); a.tribute = Obj("Tribute"); });
-        Assert.Equal(money + 175, PS.money);
+        for (int i = 0; i < 2; i++)
+        {
+            Assert.True(Choose(60051, t => With<AdultTileManager>(t).tribute = Obj("Tribute")).GetComponent<AdultTileManager>().tribute.activeSelf);
+            Assert.Equal(money + 175, PS.money);
+        }
         Assert.Empty(EngineHost.errors);
     }
 
-    static void Shop(InteractionObject t) { var f = With<FlowerCarObjectManager>(t); f.cars = new[] { 0, 1, 2, 3 }.Select(i => Obj("Car " + i).AddComponent<InteractionObject>()).ToArray(); }
+    static InteractionObject[] Items(int n) => Enumerable.Range(0, n).Select(i => Obj("Item " + i).AddComponent<InteractionObject>()).ToArray();
+    static void Shop(InteractionObject t) => With<FlowerCarObjectManager>(t).cars = Items(4);
 
     [Fact]
     public void MoneyChecksBeforeBuying()
@@ -218,7 +218,7 @@ public class LifeEventTests
         Assert.True(PlayScene.Reach(stretch));
         Assert.Equal(new[] { false, true, true, true }, FlowerCarObjectManager.instance.cars.Select(c => c.isChoiceActive));
         var store = PlayScene.Tile(70011, 1);
-        With<RealEstateManager>(store).houses = new[] { Obj("House 0").AddComponent<InteractionObject>(), Obj("House 1").AddComponent<InteractionObject>() };
+        With<RealEstateManager>(store).houses = Items(2);
         PS.money = 1500;
         Assert.True(PlayScene.Reach(store));
         Assert.Equal(new[] { true, false }, RealEstateManager.instance.houses.Select(h => h.isChoiceActive));
@@ -234,11 +234,11 @@ public class LifeEventTests
         PS.money = 2000;
         var small = Choose(60057, Shop);
         Assert.Equal((1, 1600, 3), (PS.carType, PS.money, MM.list_data[20]));
-        Assert.True(small.GetComponent<FlowerCarObjectManager>().cars.All(c => !c.isChoiceActive));
+        Assert.DoesNotContain(small.GetComponent<FlowerCarObjectManager>().cars, c => c.isChoiceActive);
         Choose(60057, Shop);
         Assert.Equal(3, MM.list_data[20]);
-        Choose(60055, Shop);
-        Assert.Equal((4, 1.0f, 1), (PS.carType, GS.carSpeed, GS.historyCar[3]));
+        Choose(60056, Shop);
+        Assert.Equal((3, 0.7f, 1, 600), (PS.carType, GS.carSpeed, GS.historyCar[2], PS.money));
         Assert.True(MM.list_state[20]);
         Popped("자동차 수집가");
         Assert.Equal(1, MM.jewelryCount);
@@ -254,26 +254,26 @@ public class LifeEventTests
 
         // Houses: both kinds make the speculator.
         PS.money = 3000;
-        Choose(60100, t => { var r = With<RealEstateManager>(t); r.houses = new[] { t, Obj("Other").AddComponent<InteractionObject>() }; });
+        Choose(60100, t => With<RealEstateManager>(t).houses = new[] { t, Items(1)[0] });
         Assert.Equal((1, 2000, 1), (PS.oldHouseType, PS.money, MM.list_data[21]));
-        Choose(60101, t => { var r = With<RealEstateManager>(t); r.houses = new[] { Obj("Other").AddComponent<InteractionObject>(), t }; });
+        Choose(60101, t => With<RealEstateManager>(t).houses = new[] { Items(1)[0], t });
         Assert.Equal((2, 0), (PS.oldHouseType, PS.money));
         Popped("투기꾼");
         Assert.Equal(3, MM.jewelryCount);
         Assert.Empty(EngineHost.errors);
     }
-    static void Rocks(InteractionObject t) { var f = With<FireRockFall>(t); f.rocks = new[] { Obj("Rock 0"), Obj("Rock 1") }; foreach (var r in f.rocks) r.SetActive(false); }
+
+    static void Rocks(InteractionObject t) => With<FireRockFall>(t).rocks = new[] { Obj("Rock 0"), Obj("Rock 1") }.Select(r => { r.SetActive(false); return r; }).ToArray();
 
     [Fact]
     public void FireRescues()
     {
         PlayScene.Story();
         // A rescue succeeds below 70; the first one after a fire put out earns "trust me" (10 gems at once).
+        int gems = MM.Jewelry;
         Choose(60140, Rocks, r => r < 70);
         Assert.Equal(0, MainButtonManager.Instance.fireArchievementData[0]);
         Choose(60138, null, r => r < 70);
-        Assert.Equal(1, PlayScene.Player.fireEvent_1);
-        int gems = MM.Jewelry;
         Choose(60140, Rocks, r => r < 70);
         Assert.Equal((1, gems + 10, 500), (MainButtonManager.Instance.fireArchievementData[0], MM.Jewelry, PS.money));
         Popped("나만 믿어!");
@@ -296,7 +296,7 @@ public class LifeEventTests
         Choose(60086, t =>
         {
             With<TileInteractiveObjectController>(t);
-            other = Obj("60087").AddComponent<InteractionObject>();
+            other = Items(1)[0];
             other.transform.SetParent(t.transform);
             other.isChoiceActive = true;
         });
@@ -326,16 +326,14 @@ public class LifeEventTests
         // The wife dies only while the player's health is at least 0.17; the fifth such loss is an achievement (no gem).
         PS.playerHappy = 0.5f;
         PS.playerHp = 0.1f;
-        var weak = PlayScene.Tile(60129, 1);
-        Assert.True(PlayScene.Reach(weak));
+        Assert.True(PlayScene.Reach(PlayScene.Tile(60129, 1)));
         Assert.False(PS.isWifeDead);
         PS.playerHp = 0.5f;
         MM.list_data[45] = 4;
         var death = PlayScene.Tile(60128, 2);
         Assert.True(PlayScene.Until(() => death.state == 1));
-        Assert.True(PS.isWifeDead && MM.list_state[45]);
+        Assert.True(PS.isWifeDead && MM.list_state[45] && !PlayScene.Body.gameObject.activeSelf);
         Assert.Equal(0.34f, PS.playerHappy, 3);
-        Assert.False(PlayScene.Body.gameObject.activeSelf);
         Popped("홀로 남는 슬픔");
         Assert.True(PlayScene.Until(() => PlayScene.Body.gameObject.activeSelf && GS.entireMapSpeed.x < 0, 3));
         // Old age with a wife: she walks along by the house; the end of life: the clear achievements and counters.

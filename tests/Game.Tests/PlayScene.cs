@@ -8,8 +8,10 @@ using UnityEngine;
 ///   PlayScene.Build(tap, dataFolder) -> MainMenuManager: Scene.Menu(...) plus the play objects, one frame run (singletons
 ///       set); "Main" is re-registered so a restart (LoadLevelAsync("Main")) builds the play objects again too.
 ///   PlayScene.Story(...) -> MainMenuManager: Build(...), then the "Story" tap (MainButtonManager.Start_Button) and one frame.
+///   The player and the map sit under "Level", scaled by Pixel (as NGUI's UI Root scales the game's pixel units): a
+///       collider of Unit pixels is 1 world unit.
 ///   PlayScene.Player  -> PlayerObjectManager on "Player" (world x 0, y 0); Player.playerObjects[a] is the object of
-///       appearance a (0..Appearances-1): PlayerObjects + BoxCollider2D (1x1) + children 0 "States" (the stateAnimations,
+///       appearance a (0..Appearances-1): PlayerObjects + BoxCollider2D (1x1 unit) + children 0 "States" (the stateAnimations,
 ///       States of them, each UI2DSprite + UI2DSpriteAnimation of 4 frames), 1..6, 7 "JobIcon" (UI2DSprite + UI2DSpriteAnimation).
 ///   PlayScene.Body -> the PlayerObjects of the appearance shown.
 ///   PlayScene.Map -> MapObject on "Map" (child 0 "BabyProps" with BabyDepth, then the tiles).
@@ -24,6 +26,7 @@ using UnityEngine;
 static class PlayScene
 {
     public const int Appearances = 58, States = 24;
+    const float Unit = 100f, Pixel = 1f / Unit;
     public static PlayerObjectManager Player { get; private set; }
     public static MapObject Map { get; private set; }
     public static GameObject Managers { get; private set; }
@@ -69,7 +72,7 @@ static class PlayScene
     {
         var t = Child(Map.transform, name);
         t.position = new Vector3(Player.transform.position.x + ahead, 0, 0);
-        t.gameObject.AddComponent<BoxCollider2D>();
+        t.gameObject.AddComponent<BoxCollider2D>().size = new Vector2(Unit, Unit);
         Animated(Child(t, "Look"), "look", 10);
         for (int i = 1; i < 4; i++) Child(t, i.ToString());
         return t.gameObject;
@@ -78,11 +81,13 @@ static class PlayScene
     /// <summary>Adds the play objects to the scene built now (as the level held them in the inspector).</summary>
     static void AddPlay()
     {
-        Player = Child(null, "Player").gameObject.AddComponent<PlayerObjectManager>();
+        var level = Child(null, "Level");
+        level.localScale = new Vector3(Pixel, Pixel, 1);
+        Player = Child(level, "Player").gameObject.AddComponent<PlayerObjectManager>();
         Player.playerObjects = Many(Appearances, a =>
         {
             var body = Off(Child(Player.transform, "Appearance " + a));
-            body.AddComponent<BoxCollider2D>();
+            body.AddComponent<BoxCollider2D>().size = new Vector2(Unit, Unit);
             var states = Child(body.transform, "States");
             var po = body.AddComponent<PlayerObjects>();
             po.stateAnimations = Many(States, s => Animated(Child(states, "State " + s), "player " + a + " state " + s, 10));
@@ -91,7 +96,7 @@ static class PlayScene
             return body;
         });
 
-        var map = Child(null, "Map");
+        var map = Child(level, "Map");
         Child(map, "BabyProps").gameObject.AddComponent<BabyDepth>();
         Map = map.gameObject.AddComponent<MapObject>();
 
@@ -127,7 +132,7 @@ static class PlayScene
         np.middleNoneFire_1 = Many(9, i => Prefab("MiddleNoneFire_1 " + i));
         (np.marrageHouse, np.nonMarrageHouse, np.middleTile, np.oldMapTile, np.oldMapTilePlaying, np.oldMapTileEnding, np.joobooTile) =
             (Prefab("MarrageHouse"), Prefab("NonMarrageHouse"), Prefab("MiddleTile"), Prefab("OldMapTile"), Prefab("OldMapTilePlaying"), Prefab("OldMapTileEnding"), Prefab("JoobooTile"));
-        np.tileWidth = 20f;
+        np.tileWidth = 20 * Unit;
         Add<Die_Manager>();
         Add<CloudEffectManager>().cloud = Obj("Cloud");
         root.gameObject.SetActive(true);
