@@ -1283,14 +1283,14 @@ public partial class PlayerObjects : MonoBehaviour
         }
     }
 
-    // The car ride (60060-60065): the player rides the car bought earlier (carType 0, no car: the bus) in
-    // its riding state 19 + carType, at the car's map speed (carSpeed on top of the base speed), and
+    // The car ride (60060-60065): the player rides (state 19, the one riding state no other event uses) in
+    // the car the tile shows for carType, at the car's map speed (carSpeed on top of the base speed), and
     // cannot jump until the ride ends (EMERCAR/ADULTEMERCAR).
     void CarProcess(InteractionObject target)
     {
         parentsObject.isHorse = true;
         parentsObject.isJumpAble = false;
-        parentsObject.playerActiveState = 19 + PlayerStateManager.Instance.carType;
+        parentsObject.playerActiveState = 19;
         GameStateManager.Instance.entireMapSpeed.x = GameStateManager.mapSpeedX_1 * (1 + GameStateManager.Instance.carSpeed);
     }
 
