@@ -44,7 +44,8 @@ public class ServerManager : MonoBehaviour
         ShowPopup(texts[lang > 0 && lang < texts.Length ? lang : 0]);
     }
 
-    /// <summary>Loads the local save into the managers and applies the equipped room items; with no save, or one that cannot be read, the defaults stand.</summary>
+    /// <summary>Loads the local save into the managers and applies the equipped room items. With no save the defaults
+    /// stand; a save that cannot be read throws, which the engine logs, and the defaults stand as well.</summary>
     public void InitSetting()
     {
         string json = ADHDataManager.instance.LoadJsonFromLocal();
@@ -52,17 +53,7 @@ public class ServerManager : MonoBehaviour
         {
             return;
         }
-        LIGDataClass data;
-        try
-        {
-            data = JsonUtility.FromJson<LIGDataClass>(json);
-        }
-        catch (Exception e)
-        {
-            Debug.LogWarning("The save cannot be read and is ignored: " + e.Message);
-            return;
-        }
-        data.ApplyValues();
+        JsonUtility.FromJson<LIGDataClass>(json).ApplyValues();
         MainButtonManager.Instance.BabyRoomInit();
     }
 

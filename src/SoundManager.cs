@@ -22,7 +22,6 @@ public class SoundManager : MonoBehaviour
 
     public static string currentMusic;   // the music clip playing, null when stopped
     public static string lastSound;      // the last sound effect heard (not recorded while muted or at volume 0)
-    public static float musicLevel => GetMusicMuted() ? 0f : GetMusicVolume();
 
     void Awake()
     {

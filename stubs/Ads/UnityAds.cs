@@ -12,9 +12,9 @@ namespace UnityEngine.Advertisements
 
     public static class Advertisement
     {
-        public static bool isInitialized { get; private set; }
+        static bool isInitialized;
 
-        public static void Initialize(string gameId, bool testMode = false) => isInitialized = true;
+        public static void Initialize(string gameId) => isInitialized = true;
 
         public static bool IsReady(string placementId) => isInitialized;
 

@@ -6,7 +6,7 @@ using System.Linq;
 namespace UnityEngine.Purchasing
 {
     public enum ProductType { Consumable, NonConsumable }
-    public enum PurchaseFailureReason { PaymentDeclined }
+    public enum PurchaseFailureReason { PaymentDeclined, DuplicateTransaction }
     public enum PurchaseProcessingResult { Complete }
 
     public class ProductDefinition
@@ -20,7 +20,7 @@ namespace UnityEngine.Purchasing
     {
         public ProductDefinition definition { get; }
         /// <summary>The store holds the purchase (non-consumables once paid).</summary>
-        public bool hasReceipt { get; internal set; }
+        public bool hasReceipt => BillingStandIn.owned.Contains(definition.id);
         internal Product(ProductDefinition definition) { this.definition = definition; }
     }
 
@@ -72,10 +72,11 @@ namespace UnityEngine.Purchasing
             listener.OnInitialized(new StandInStore(listener, builder.products), null);
     }
 
-    /// <summary>Test hook: the next purchase is answered paid (once).</summary>
+    /// <summary>Test hook: the next purchase is answered paid (once). The store keeps the non-consumables paid.</summary>
     public static class BillingStandIn
     {
         internal static bool payNext;
+        internal static readonly HashSet<string> owned = new HashSet<string>();
         public static void PayNextPurchase() => payNext = true;
     }
 
@@ -95,12 +96,12 @@ namespace UnityEngine.Purchasing
             Product product = products.WithID(productId);
             bool paid = BillingStandIn.payNext;
             BillingStandIn.payNext = false;
-            if (!paid)
+            if (!paid || product.hasReceipt)
             {
-                listener.OnPurchaseFailed(product, PurchaseFailureReason.PaymentDeclined);
+                listener.OnPurchaseFailed(product, paid ? PurchaseFailureReason.DuplicateTransaction : PurchaseFailureReason.PaymentDeclined);
                 return;
             }
-            product.hasReceipt = product.definition.type == ProductType.NonConsumable;
+            if (product.definition.type == ProductType.NonConsumable) BillingStandIn.owned.Add(productId);
             listener.ProcessPurchase(new PurchaseEventArgs(product));
         }
     }

@@ -15,7 +15,6 @@ namespace UnityEngine
         internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
         internal Func<bool> ready = () => true;
         internal int frame;
-        internal bool done;
     }
 
     public class YieldInstruction { }
@@ -27,7 +26,6 @@ namespace UnityEngine
     public class AsyncOperation : YieldInstruction
     {
         public bool isDone { get; internal set; }
-        public float progress => isDone ? 1f : 0f;
     }
 
     internal static class Engine
@@ -193,13 +191,11 @@ namespace UnityEngine
                 {
                     WaitForSeconds w => () => Time.time - start >= w.seconds,
                     AsyncOperation op => () => op.isDone,
-                    Coroutine other => () => other.done,
                     _ => () => true,
                 };
                 co.frame = Time.frameCount;
                 return;
             }
-            co.done = true;
             routines.Remove(co);
         }
 
@@ -211,7 +207,6 @@ namespace UnityEngine
             Time.unscaledDeltaTime = dt;
             Time.deltaTime = dt * Time.timeScale;
             Time.time += Time.deltaTime;
-            Time.unscaledTime += dt;
             Input.BeginFrame();
             var behaviours = Live().SelectMany(g => g.components).OfType<MonoBehaviour>().ToList();
             foreach (var b in behaviours.Where(b => !b.started && Runs(b)).ToList()) { b.started = true; Call(b, "Start"); }
@@ -288,6 +283,10 @@ namespace UnityEngine
             Time.Reset();
             Input.EndFrame();
             PlayerPrefs.Reload();
+            Purchasing.BillingStandIn.payNext = false;
+            Purchasing.BillingStandIn.owned.Clear();
+            Application.lastOpenedURL = null;
+            Application.quitRequested = false;
             errors.Clear();
         }
     }

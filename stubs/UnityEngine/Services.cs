@@ -82,12 +82,8 @@ namespace UnityEngine
         static void Set(string key, object value) { Prefs[key] = JsonSerializer.SerializeToElement(value); Save(); }
         public static void SetInt(string key, int value) => Set(key, value);
         public static void SetFloat(string key, float value) => Set(key, value);
-        public static void SetString(string key, string value) => Set(key, value);
         public static int GetInt(string key, int defaultValue = 0) => Prefs.TryGetValue(key, out var v) ? v.GetInt32() : defaultValue;
         public static float GetFloat(string key, float defaultValue = 0f) => Prefs.TryGetValue(key, out var v) ? v.GetSingle() : defaultValue;
-        public static string GetString(string key, string defaultValue = "") => Prefs.TryGetValue(key, out var v) ? v.GetString() : defaultValue;
-        public static bool HasKey(string key) => Prefs.ContainsKey(key);
-        public static void DeleteKey(string key) { Prefs.Remove(key); Save(); }
         public static void Save() => File.WriteAllText(File_, JsonSerializer.Serialize(Prefs));
     }
 
@@ -111,7 +107,7 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>Public fields (and [SerializeField] ones) of [Serializable] classes and components, as Unity's JsonUtility.</summary>
+    /// <summary>Public fields of [Serializable] classes and components, as Unity's JsonUtility.</summary>
     public static class JsonUtility
     {
         static readonly JsonSerializerOptions options = new JsonSerializerOptions
@@ -174,8 +170,6 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Field)] public class HeaderAttribute : Attribute { public HeaderAttribute(string header) { } }
     [AttributeUsage(AttributeTargets.Field)] public class TooltipAttribute : Attribute { public TooltipAttribute(string tooltip) { } }
     [AttributeUsage(AttributeTargets.Field)] public class TextAreaAttribute : Attribute { }
-    [AttributeUsage(AttributeTargets.Field)] public class SpaceAttribute : Attribute { public SpaceAttribute(float height = 8) { } }
-    [AttributeUsage(AttributeTargets.Field)] public class SerializeField : Attribute { }
 
     public static class Social
     {

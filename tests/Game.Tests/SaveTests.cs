@@ -46,7 +46,7 @@ public class SaveTests
 
         ADHDataManager.instance.SaveJsontoLocal("{\"Jewelry\":");
         Defaults(Scene.Menu(dataFolder: folder));
-        Assert.Empty(EngineHost.errors);
+        Assert.Single(EngineHost.errors);   // the unreadable save, logged as Unity logs an exception in Awake
     }
 
     static void Defaults(MainMenuManager m)
