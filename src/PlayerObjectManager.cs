@@ -19,7 +19,6 @@ public class PlayerObjectManager : MonoBehaviour
 
     int appearance;
     InteractionObject tmpInteractive;    // the object the rewind paused on
-    int tmpState;
 
     void Awake()
     {
@@ -44,10 +43,6 @@ public class PlayerObjectManager : MonoBehaviour
     void ResumeRewind()
     {
         RewindManager.Ins.RewindLabel.gameObject.SetActive(false);
-        if (tmpInteractive != null)
-        {
-            tmpInteractive.state = tmpState;
-        }
         GameStateManager.Instance.IsPausedDuringRewind = false;
         Time.timeScale = 3f;
         GameStateManager.Instance.entireMapSpeed.x = GameStateManager.mapSpeedX_Rewind;
@@ -84,7 +79,6 @@ public class PlayerObjectManager : MonoBehaviour
     public void SaveTmpInteractive(InteractionObject target)
     {
         tmpInteractive = target;
-        tmpState = target.state;
     }
 
     /// <summary>Keeps the object for the resume and lets its recorded event play again.</summary>
@@ -111,10 +105,18 @@ public class PlayerObjectManager : MonoBehaviour
         {
             PlayerStateActivetrue();
             bool rewind = GameStateManager.Instance.IsRewind;
-            GameStateManager.Instance.entireMapSpeed.x = rewind ? GameStateManager.mapSpeedX_Rewind : GameStateManager.mapSpeedX_1;
+            OptionButtonManager op = OptionButtonManager.Instance;
+            GameStateManager.Instance.entireMapSpeed.x = rewind ? GameStateManager.mapSpeedX_Rewind : op.carStart ? op.ex_mapSpeed : GameStateManager.mapSpeedX_1;
             if (rewind) return;
-            isJumpAble = isSkillAble = true;
+            isJumpAble = !op.carStart;
+            isSkillAble = true;
             GameStateManager.Instance.map_option = PlayerStateManager.Instance.isEvnetDoing = false;
+            PlayerStateManager.Instance.timeScaleTouch.SetActive(PlayerStateManager.Instance.isTimeScaleAble);
+            // A proposal moved the player beside the partner (MarrigeWoman): back to where the run was.
+            if (target.interactionID >= 60066 && target.interactionID <= 60073)
+            {
+                playerObjects[appearance].transform.position = tmpMarriedPostion;
+            }
         }));
     }
 

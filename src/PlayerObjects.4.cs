@@ -1284,14 +1284,28 @@ public partial class PlayerObjects : MonoBehaviour
     }
 
     // The car ride (60060-60065): the player rides (state 19, the one riding state no other event uses) in
-    // the car the tile shows for carType, at the car's map speed (carSpeed on top of the base speed), and
-    // cannot jump until the ride ends (EMERCAR/ADULTEMERCAR).
+    // the car the tile shows for carType, at the car's map speed (carSpeed on top of the base speed, kept
+    // for the pause as OptionButtonManager's carStart/ex_mapSpeed), and cannot jump until the ride ends.
     void CarProcess(InteractionObject target)
     {
         parentsObject.isHorse = true;
         parentsObject.isJumpAble = false;
         parentsObject.playerActiveState = 19;
-        GameStateManager.Instance.entireMapSpeed.x = GameStateManager.mapSpeedX_1 * (1 + GameStateManager.Instance.carSpeed);
+        OptionButtonManager.Instance.carStart = true;
+        OptionButtonManager.Instance.ex_mapSpeed = GameStateManager.mapSpeedX_1 * (1 + GameStateManager.Instance.carSpeed);
+        GameStateManager.Instance.entireMapSpeed.x = OptionButtonManager.Instance.ex_mapSpeed;
+        parentsObject.StartCoroutine(CarRideEnd());
+    }
+
+    // The ride ends where the player gets out and runs again (EMERCAR/ADULTEMERCAR set state 1): the pause
+    // and the time-scale touch come back.
+    System.Collections.IEnumerator CarRideEnd()
+    {
+        while (parentsObject.playerActiveState != 1)
+            yield return null;
+        OptionButtonManager.Instance.carStart = PlayerStateManager.Instance.isCarProcessGoing = false;
+        PlayerStateManager.Instance.isTimeScaleAble = true;
+        PlayerStateManager.Instance.timeScaleTouch.SetActive(true);
     }
 
     // The job-selection step of the adult door (70004 with several candidate jobs): a tap while the icon

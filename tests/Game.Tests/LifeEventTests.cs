@@ -143,7 +143,9 @@ public class LifeEventTests
         Assert.True(PS.isMarried);
         Assert.Equal((1, 1, 13), (first.state, PS.girlFriendType, PlayScene.Player.playerActiveState));
         Assert.True(first.GetComponent<ProposeTileManager>().marrageTime.activeSelf);
+        Assert.NotEqual(0f, PlayScene.Body.transform.position.x);          // beside her
         Assert.True(PlayScene.Until(() => GS.entireMapSpeed.x < 0 && !PS.isEvnetDoing, 3));
+        Assert.Equal(0f, PlayScene.Body.transform.position.x);             // back where the run was
         // At 50 she says no: counted toward the achievement of the first love that always says yes after three.
         PS.isMarried = false;
         GS.wife_Ac39 = 2;
@@ -350,6 +352,28 @@ public class LifeEventTests
         Assert.Equal((1, 1, 3), (GS.clearCount, MM.list_data[2], MM.jewelryCount));
         Popped("수전노");
         Assert.False(OptionButtonManager.Instance.GetComponent<UIButton>().enabled);
+        Assert.Empty(EngineHost.errors);
+    }
+
+    [Fact]
+    public void CarRideKeepsItsSpeedThroughThePauseAndEndsWhenThePlayerGetsOut()
+    {
+        PlayScene.Story();
+        var love = PlayScene.Map.gameObject.AddComponent<ProposeTileManager>();
+        (love.firstLove, love.marrageTime) = (Obj("FirstLove"), Obj("MarrageTime"));
+        GS.carSpeed = 1f;
+        Assert.True(PlayScene.Reach(PlayScene.Tile(60061, 1)));
+        Assert.Equal((19, false, true), (PlayScene.Player.playerActiveState, PlayScene.Player.isJumpAble, PS.isCarProcessGoing));
+        Assert.Equal(GameStateManager.mapSpeedX_1 * 2, GS.entireMapSpeed.x);
+        var op = OptionButtonManager.Instance;
+        op.Option_Button(op.gameDoingPauseUI);
+        Assert.False(op.gameDoingPauseUI.activeSelf);           // no pause during the ride
+        Assert.True(PlayScene.Reach(PlayScene.Trigger("EMERCAR", 1).transform));
+        EngineHost.Frame();
+        Assert.Equal((1, true, false, false), (PlayScene.Player.playerActiveState, PlayScene.Player.isJumpAble, PS.isCarProcessGoing, op.carStart));
+        Assert.True(PS.isTimeScaleAble && PS.timeScaleTouch.activeSelf);
+        op.Option_Button(op.gameDoingPauseUI);
+        Assert.True(op.gameDoingPauseUI.activeSelf);
         Assert.Empty(EngineHost.errors);
     }
 }
