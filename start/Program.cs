@@ -1,4 +1,4 @@
-// The start: does the host's part of Unity: builds the scene "Main", runs frames, taps once and prints what the screen shows.
+// The start: does the host's part of Unity: builds the scene "Main", runs frames, taps once, presses "Story" and prints what the screen shows.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -14,6 +14,14 @@ public static class Program
         Input.PressMouse();
         EngineHost.Frames(10);
         Show("after the tap");
+        var map = MapObject.instance.transform;
+        float x = map.position.x;
+        MainButtonManager.Instance.Start_Button();   // the "Story" button
+        EngineHost.RunSeconds(3f);
+        var player = PlayerObjectManager.ins;
+        Console.WriteLine($"[story] game state: {GameStateManager.Instance.gameState}, life stage: \"{PlayerStateManager.Instance.playerAgeState}\", " +
+                          $"appearance: {player.playerObjects[player.playerAppearance].name} ({(player.playerObjects[player.playerAppearance].activeSelf ? "shown" : "hidden")}), " +
+                          $"map moved: {map.position.x - x:0.00}, errors: {EngineHost.errors.Count}");
     }
 
     static void Show(string when)
@@ -261,10 +269,84 @@ public static class MainScene
         Manager<GoogleManager>(g => g.reviewPopup = review);
         Manager<PlayCloudDataManager>();
         Manager<TestLiveOps>();
-        Manager<GameStateManager>();
+        Manager<GameStateManager>(g => g.spr_job_kind = new[] { "Doctor", "Universe", "Artist", "SoccerPlayer", "Singer", "Police", "FireWorker" }.Select(j => new Sprite("job " + j)).ToArray());
         Manager<PlayerStateManager>(p => p.timeScaleTouch = timeScaleTouch);
         Manager<TextManager>();
         ui.SetActive(true);
+        Level();
+    }
+
+    public const int Appearances = 58, States = 24;
+    /// <summary>The game's pixel units: the level is scaled by 1/Unit, as NGUI's UI Root scales them, so Unit pixels are 1 world unit.</summary>
+    public const float Unit = 100f;
+
+    /// <summary>The play level: the player in each appearance, the scrolling map and the play managers with their prefabs.</summary>
+    static void Level()
+    {
+        var level = new GameObject("Level").transform;
+        level.localScale = new Vector3(1 / Unit, 1 / Unit, 1);
+        var player = Add<PlayerObjectManager>(Child(level, "Player"));
+        player.playerObjects = Many(Appearances, a =>
+        {
+            var body = Off(Child(player.transform, "Appearance " + a));
+            body.AddComponent<BoxCollider2D>().size = new Vector2(Unit, Unit);
+            var states = Child(body.transform, "States");
+            var po = body.AddComponent<PlayerObjects>();
+            po.stateAnimations = Many(States, s => Animated(Child(states, "State " + s), "player " + a + " state " + s, 10));
+            for (int i = 1; i < 7; i++) Child(body.transform, i.ToString());
+            Animated(Child(body.transform, "JobIcon"), null, 0);
+            return body;
+        });
+
+        var map = Child(level, "Map");
+        Add<BabyDepth>(Child(map, "BabyProps"));
+        Add<MapObject>(map);
+
+        var root = new GameObject("PlayManagers");
+        root.SetActive(false);
+        GameObject Obj(string name) => Child(root.transform, name).gameObject;
+        GameObject Prefab(string name) { var p = EngineHost.Prefab(name); Add<UI2DSprite>(Child(p.transform, "Sprite")); return p; }
+        T PlayManager<T>() where T : Component => root.AddComponent<T>();
+
+        PlayManager<PlayerSkillManager>();
+        var ud = PlayManager<UpdownEffect>();
+        ud.slots = Many(2, i => Child(root.transform, "Slot " + i));
+        ud.arrowPrefabs = new[] { Prefab("Up"), Prefab("Down") };
+        ud.statSprites = Many(11, i => new Sprite("stat " + (IndexManager.상태_업_체력 + i)));
+        ud.occurEffectIds = new int[0];
+        ud.occurEffects = new GameObject[0];
+        PlayManager<FontEffectManager>().fontEffects = Many(26, i => Prefab("Font " + (80000 + i)));
+        var he = PlayManager<HearEffectManager>();
+        he.heartEffect = Prefab("Heart");
+        he.loveEffects = Many(3, i => Prefab("Love " + i));
+        PlayManager<ChoiceButtonManager>().choicePrompt = Off(Child(root.transform, "ChoicePrompt"));
+        PlayManager<ChoiceHobbyManager>().hobbyObjects = Many(4, i => Obj("Hobby " + (i + 1)).AddComponent<InteractionObject>());
+        PlayManager<SubObjectManager>().subObjects = Many(13, i => i == 1 || i >= 10 ? Off(Child(player.transform, "Companion " + i)) : null);
+        PlayManager<MiddleStatusController>().statusObjects = Many(3, i => Off(Child(root.transform, "Status " + i)));
+        var coins = Off(Child(root.transform, "Coins"));
+        coins.AddComponent<CoinPatternManager>();
+        PlayManager<SchoolTileManager>().coinPatterns = new[] { coins };
+        PlayManager<JumpStateCtl>().jumpObject = Obj("Jump");
+        PlayManager<Bully_Item>().bully_icon = Prefab("BullyIcon");
+        var np = PlayManager<NewMapPatternManager>();
+        np.middleNoneFire = Many(9, i => Prefab("MiddleNoneFire " + i));
+        np.middleNoneFire_1 = Many(9, i => Prefab("MiddleNoneFire_1 " + i));
+        (np.marrageHouse, np.nonMarrageHouse, np.middleTile, np.oldMapTile, np.oldMapTilePlaying, np.oldMapTileEnding, np.joobooTile) =
+            (Prefab("MarrageHouse"), Prefab("NonMarrageHouse"), Prefab("MiddleTile"), Prefab("OldMapTile"), Prefab("OldMapTilePlaying"), Prefab("OldMapTileEnding"), Prefab("JoobooTile"));
+        np.tileWidth = 20 * Unit;
+        PlayManager<Die_Manager>();
+        PlayManager<CloudEffectManager>().cloud = Obj("Cloud");
+        root.SetActive(true);
+    }
+
+    /// <summary>A sprite with its animation (4 frames named after look, or none) at fps frames a second.</summary>
+    static UI2DSpriteAnimation Animated(Transform t, string look, int fps)
+    {
+        Add<UI2DSprite>(t);
+        var a = Add<UI2DSpriteAnimation>(t);
+        a.frames = look == null ? new Sprite[0] : Sprites(look, 4);
+        a.framesPerSecond = fps;
+        return a;
     }
 
     static void Manager<T>(Action<T> setup = null) where T : MonoBehaviour

@@ -359,7 +359,7 @@ public class LifeEventTests
     public void CarRideKeepsItsSpeedThroughThePauseAndEndsWhenThePlayerGetsOut()
     {
         PlayScene.Story();
-        var love = PlayScene.Map.gameObject.AddComponent<ProposeTileManager>();
+        var love = PlayScene.Trigger("ProposeTile", 50).AddComponent<ProposeTileManager>();   // the first love met after the ride
         (love.firstLove, love.marrageTime) = (Obj("FirstLove"), Obj("MarrageTime"));
         GS.carSpeed = 1f;
         Assert.True(PlayScene.Reach(PlayScene.Tile(60061, 1)));

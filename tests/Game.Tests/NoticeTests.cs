@@ -7,18 +7,8 @@ public class NoticeTests
     [Fact]
     public void AchievementPopupsShowOneAtATimeForThreeSecondsEach()
     {
-        EngineHost.Reset();
-        var prefab = EngineHost.Prefab("PopUp");
-        var anim = prefab.AddComponent<UI2DSpriteAnimation>();
-        anim.frames = new[] { new Sprite(), new Sprite(), new Sprite() };
-        anim.framesPerSecond = 10;
-        anim.loop = false;
-        prefab.AddComponent<PopUpUiCtl>();
-        new GameObject("Label").transform.SetParent(prefab.transform);
-        prefab.transform.GetChild(0).gameObject.AddComponent<UILabel>();
-        var manager = new GameObject("PopUpManager").AddComponent<PopUpManager>();
-        manager.popup_Ui = prefab;
-        manager.target = manager.transform;
+        Scene.Menu(tap: false);
+        var manager = PopUpManager.Instance;
 
         manager.PopUpCreate("a");
         manager.PopUpCreate("b");
@@ -29,7 +19,7 @@ public class NoticeTests
         EngineHost.RunSeconds(2.1f);
         Assert.Equal(1, manager.transform.childCount);
         Assert.Equal(new[] { "b" }, manager.list_str);
-        EngineHost.RunSeconds(0.5f);
+        EngineHost.RunSeconds(0.6f);
         Assert.Equal("b", manager.transform.GetChild(0).GetChild(0).GetComponent<UILabel>().text);
 
         EngineHost.RunSeconds(3f);

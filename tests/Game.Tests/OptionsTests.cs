@@ -196,9 +196,9 @@ public class OptionsTests
         Assert.False(Op.exitPanel.activeSelf);
         Assert.Equal(1f, Time.timeScale);
 
-        var player = new GameObject("Player").AddComponent<PlayerObjectManager>();
+        MainButtonManager.Instance.Start_Button();   // in play
+        var player = PlayerObjectManager.ins;
         player.playStyle = 3;
-        State.gameState = 2;
         foreach (System.Action close in new System.Action[] { Op.SetClickNo, Op.CloseTheDoor })
         {
             Op.exitPanel.SetActive(true);
