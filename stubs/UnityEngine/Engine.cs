@@ -210,8 +210,9 @@ namespace UnityEngine
             Input.BeginFrame();
             var behaviours = Live().SelectMany(g => g.components).OfType<MonoBehaviour>().ToList();
             foreach (var b in behaviours.Where(b => !b.started && Runs(b)).ToList()) { b.started = true; Call(b, "Start"); }
-            foreach (var b in behaviours.Where(b => b.started && Runs(b))) Call(b, "Update");
-            foreach (var b in behaviours.Where(b => b.started && Runs(b))) Call(b, "LateUpdate");
+            // Each pass runs over the behaviours running when it began: one enabled during it starts next frame, as in Unity.
+            foreach (var b in behaviours.Where(b => b.started && Runs(b)).ToList()) if (Runs(b)) Call(b, "Update");
+            foreach (var b in behaviours.Where(b => b.started && Runs(b)).ToList()) if (Runs(b)) Call(b, "LateUpdate");
             foreach (var i in invokes.Where(i => i.at <= Time.time).ToList())
             {
                 invokes.Remove(i);

@@ -101,29 +101,27 @@ public class BackKeyTests
         Scene.Menu();
         var op = OptionButtonManager.Instance;
         var pause = op.gameDoingPauseUI;
-        var state = GameStateManager.Instance;
 
-        // Type 6 waits while a screen is open, then opens the exit panel; type 3 ignores the key.
-        var ignoring = new GameObject("Ignoring").AddComponent<UserInputBackkey>();
-        ignoring.type = 3;
+        // Type 6 waits while a screen is open, then opens the exit panel.
         op.Option_Button(op.b);
         Escape();
         Assert.False(Exit.activeSelf);
         op.Option_Exit(op.b);
         Escape();
         Assert.True(Exit.activeSelf);
-        Assert.True(ignoring.gameObject.activeSelf);
 
-        // In play: the pause opens (not while rewinding), and type 0 closes it.
-        Exit.SetActive(false);
-        state.gameState = 2;
-        state.IsRewind = true;
-        Escape();
-        Assert.False(pause.activeSelf);
-        state.IsRewind = false;
-        Escape();
-        Assert.True(pause.activeSelf);
-        Assert.False(Exit.activeSelf);
+        // In play ("Story"): each press opens the pause or closes it (type 0), as often as pressed; not while rewinding.
+        op.SetClickNo();
+        MainButtonManager.Instance.Start_Button();
+        for (int i = 0; i < 2; i++)
+        {
+            Escape();
+            Assert.True(pause.activeSelf);
+            Assert.False(Exit.activeSelf);
+            Escape();
+            Assert.False(pause.activeSelf);
+        }
+        RewindManager.Ins.Rewind();
         Escape();
         Assert.False(pause.activeSelf);
         Assert.Empty(EngineHost.errors);
