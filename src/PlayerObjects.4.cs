@@ -1297,12 +1297,13 @@ public partial class PlayerObjects : MonoBehaviour
         parentsObject.StartCoroutine(CarRideEnd());
     }
 
-    // The ride ends where the player gets out and runs again (EMERCAR/ADULTEMERCAR set state 1): the pause
-    // and the time-scale touch come back.
+    // The ride ends where the player gets out and runs again (EMERCAR/ADULTEMERCAR set state 1): the base
+    // map speed, the pause and the time-scale touch come back.
     System.Collections.IEnumerator CarRideEnd()
     {
         while (parentsObject.playerActiveState != 1)
             yield return null;
+        GameStateManager.Instance.entireMapSpeed.x = GameStateManager.mapSpeedX_1;
         OptionButtonManager.Instance.carStart = PlayerStateManager.Instance.isCarProcessGoing = false;
         PlayerStateManager.Instance.isTimeScaleAble = true;
         PlayerStateManager.Instance.timeScaleTouch.SetActive(true);

@@ -21,12 +21,14 @@ public partial class PlayerObjects : MonoBehaviour {
 		}
 	}
 	// End of old age (60107), started once: the ending begins, the funeral animation of the tile plays
-	// to its last frame, then the ending chain starts.
+	// to its last frame, the player is gone (the rewind shows it again inside the funeral tile, a new
+	// contact), then the ending chain starts.
 	IEnumerator PlayingEnd(InteractionObject target){
 		PlayerStateManager.Instance.isEnding = true;
 		UI2DSpriteAnimation funeral = target.GetComponentInChildren<UI2DSpriteAnimation>();
 		while (funeral.frameIndex != funeral.frames.Length - 1)
 			yield return null;
+		parentsObject.PlayerAllSetActiveFalse();
 		ClearDieManager.Instance.EndingCommon();
 	}
 	/// <summary>

@@ -32,9 +32,11 @@ public class EndingRewindTests
         Assert.True(PlayScene.Reach(car));
         Assert.Equal("Doctor", cd.job);
 
-        var end = PlayScene.Tile(60107, 2);
-        Assert.True(PlayScene.Reach(end));
-        Assert.True(P.isEnding);
+        // The end of the old-age map: the clear (60110) stops the map on the funeral (player-interactive, as its inspector holds it).
+        PlayScene.Tile(60110, 2);
+        PlayScene.Tile(60107, 2).isPlayerInteractive = true;
+        Assert.True(PlayScene.Until(() => P.isEnding, 5));
+        Assert.Equal(0f, GameStateManager.Instance.entireMapSpeed.x);
         Assert.Null(SoundManager.currentMusic);
         var e = cd.ga_Obj.transform;
         Assert.True(PlayScene.Until(() => e.GetChild(39).gameObject.activeSelf, 5));   // Doctor, house 1
@@ -52,10 +54,18 @@ public class EndingRewindTests
             Assert.False(GameStateManager.Instance.IsRewind);
             Assert.True(Click(ending), "click " + i);
         }
-        Assert.Equal(gems + 30, m.Jewelry);
+        Assert.Equal(gems + 40, m.Jewelry);   // 3, and 1 for the first clear
         Assert.True(GameStateManager.Instance.IsRewind);
-        Assert.Equal(3f, Time.timeScale);
         Assert.Equal("35_bgm_Rewind1", SoundManager.currentMusic);
+        // The rewind meets the funeral first: it waits there on the funeral's look-back line until a tap.
+        var label = RewindManager.Ins.RewindLabel;
+        Assert.True(PlayScene.Until(() => label.gameObject.activeSelf, 3));
+        Assert.Equal("외향: 장례식, 평판상, 행복하", label.text);
+        Assert.True(GameStateManager.Instance.IsPausedDuringRewind);
+        Input.PressMouse();
+        EngineHost.Frame();
+        Assert.False(label.gameObject.activeSelf || GameStateManager.Instance.IsPausedDuringRewind);
+        Assert.Equal(3f, Time.timeScale);
         Assert.Equal("외향: 의사, 청년, 성공, 행복상", TextManager.Ins.외향_의사_청년_성공_행복상_한국);
         Assert.Empty(EngineHost.errors);
     }

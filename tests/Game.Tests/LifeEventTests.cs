@@ -372,8 +372,11 @@ public class LifeEventTests
         EngineHost.Frame();
         Assert.Equal((1, true, false, false), (PlayScene.Player.playerActiveState, PlayScene.Player.isJumpAble, PS.isCarProcessGoing, op.carStart));
         Assert.True(PS.isTimeScaleAble && PS.timeScaleTouch.activeSelf);
+        Assert.Equal(GameStateManager.mapSpeedX_1, GS.entireMapSpeed.x);   // the base speed again, with or without a pause
         op.Option_Button(op.gameDoingPauseUI);
         Assert.True(op.gameDoingPauseUI.activeSelf);
+        op.Option_Exit(op.gameDoingPauseUI);
+        Assert.Equal(GameStateManager.mapSpeedX_1, GS.entireMapSpeed.x);
         Assert.Empty(EngineHost.errors);
     }
 }
