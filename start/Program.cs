@@ -276,7 +276,7 @@ public static class MainScene
         Level();
     }
 
-    public const int Appearances = 58, States = 24;
+    const int Appearances = 58, States = 24;
     /// <summary>The game's pixel units: the level is scaled by 1/Unit, as NGUI's UI Root scales them, so Unit pixels are 1 world unit.</summary>
     public const float Unit = 100f;
 
