@@ -462,7 +462,6 @@ public class ClearDieManager : MonoBehaviour
 
             // off_Obj is set to ga_Obj after the fade is started, so when it finishes Dell hides
             // ga_Obj without starting another ending.
-            Destroy(ga_Obj);
             off_Obj = ga_Obj;
             // Each jewelryCount is worth 10 jewels: a count of 3 adds 30.
             MainMenuManager.Instance.Jewelry += MainMenuManager.Instance.jewelryCount * 10;

@@ -14,7 +14,8 @@ public static class JsonHelper
 
     public static string ToJson<T>(T[] array)
     {
-        Wrapper<T> wrapper = new Wrapper<T>();
+        Wrapper<T[]> wrapper = new Wrapper<T[]>();
+        wrapper.item = array;
         return JsonUtility.ToJson(wrapper);
     }
 
@@ -30,7 +31,8 @@ public static class JsonHelper
 
     public static string ToJson<T>(T[] array, bool prettyPrint)
     {
-        Wrapper<T> wrapper = new Wrapper<T>();
+        Wrapper<T[]> wrapper = new Wrapper<T[]>();
+        wrapper.item = array;
         return JsonUtility.ToJson(wrapper, prettyPrint);
     }
 

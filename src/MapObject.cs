@@ -5,7 +5,7 @@ public class MapObject : MonoBehaviour
     public static MapObject instance = null;
     Vector2 vector2;
     Vector3 vector3;
-    Quaternion quaternion;
+    Quaternion quaternion = Quaternion.identity;
 
     // Use this for initialization
     void Start()

@@ -55,6 +55,7 @@ public class EndingRewindTests
             Assert.True(Click(ending), "click " + i);
         }
         Assert.Equal(gems + 40, m.Jewelry);   // 3, and 1 for the first clear
+        Assert.True(PlayScene.Until(() => !cd.ga_Obj.activeSelf, 5));   // the endings fade out and stay for a later ending
         Assert.True(GameStateManager.Instance.IsRewind);
         Assert.Equal("35_bgm_Rewind1", SoundManager.currentMusic);
         // The rewind meets the funeral first: it waits there on the funeral's look-back line until a tap.

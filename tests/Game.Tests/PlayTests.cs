@@ -25,6 +25,7 @@ public class PlayTests
         float x = PlayScene.Map.transform.position.x;
         EngineHost.RunSeconds(1f);
         Assert.Equal(x + GameStateManager.mapSpeedX_1, PlayScene.Map.transform.position.x, 2);
+        Assert.Equal(Quaternion.identity, PlayScene.Map.transform.rotation);
         Assert.True(MenuButton(m, 5).GetComponent<TweenAlpha>().value < 1f);
 
         Assert.True(PlayScene.Reach(doors[0]));
