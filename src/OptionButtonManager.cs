@@ -296,7 +296,8 @@ public class OptionButtonManager : MonoBehaviour
 
             switch (Application.platform)
             {
-                // In the editor, the scene changes directly without a backup.
+                // In the editor, and on any other platform, the scene changes directly without a backup.
+                default:
                 case RuntimePlatform.WindowsEditor:// 플랫폼이 윈도우 에디터일 때
                     {
                         OptionButtonManager.Instance.ChangeSceneWithString();

@@ -1647,9 +1647,9 @@ public partial class PlayerObjects : MonoBehaviour
                     break;
 
                 case 60053://어른꽃사고싶당 
-                    // Nothing at all happens unless money is at least 100. The object, sound and
-                    // effects are left as they are.
-                    if (PlayerStateManager.Instance.money >= 100)
+                    // Nothing at all happens unless money is at least the 300 it costs. The object,
+                    // sound and effects are left as they are.
+                    if (PlayerStateManager.Instance.money >= 300)
                     {
                         parentsObject.isJumpAble = true;
                         // The collider's object must hold a FlowerManager, and its parent a
@@ -1686,8 +1686,8 @@ public partial class PlayerObjects : MonoBehaviour
                     break;
 
                 case 60054://청년꽃사고싶당
-                    // Nothing happens unless money is above 5.
-                    if (PlayerStateManager.Instance.money > 5)
+                    // Nothing happens unless money is at least the 10 it costs.
+                    if (PlayerStateManager.Instance.money >= 10)
                     {
                         parentsObject.isJumpAble = true;
                         collision.gameObject.GetComponent<FlowerManager>().SetFlowerObjectFalse();
@@ -2754,8 +2754,9 @@ public partial class PlayerObjects : MonoBehaviour
                 collision.GetComponent<BoxCollider2D>().offset = new Vector2(-78, -94);
             }
         }
-        catch (Exception)
+        catch (Exception e)
         {
+            Debug.LogException(e);
         }
 
     }

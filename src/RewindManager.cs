@@ -123,12 +123,15 @@ public class RewindManager : MonoBehaviour
     }
     public void SaveEvent(int Type, int index)
     {
-        // Keys are rounded to 0.1 s, so two events in the same tenth collide. Item and skill
-        // events keep the first one; a second jump in the same tenth throws from Add.
+        // Keys are rounded to 0.1 s, so two events in the same tenth collide. Jump, item and skill
+        // events keep the first one.
         float roundedTime = Mathf.Round(RewindTime * 10f) / 10f;
         if (Type == 0)   //jumpevent
         {
-            JumpEventDic.Add(roundedTime, index);
+            if (!JumpEventDic.ContainsKey(roundedTime))
+            {
+                JumpEventDic.Add(roundedTime, index);
+            }
         }
         else if (Type == 1)  //item event 
         {

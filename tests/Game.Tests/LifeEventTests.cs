@@ -196,7 +196,7 @@ public class LifeEventTests
     public void MoneyChecksBeforeBuying()
     {
         PlayScene.Story();
-        // Flowers: the expensive one needs 100 (and costs 300), the cheap one more than 5 (costs 10).
+        // Flowers: each needs what it costs, 300 and 10.
         PS.money = 99;
         var rose = Choose(60053, t => { Shop(t); With<FlowerManager>(t).flowerObject = Obj("Rose"); });
         Assert.Equal((99, 0), (PS.money, PS.flowerType));
