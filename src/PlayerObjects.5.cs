@@ -22,7 +22,7 @@ public partial class PlayerObjects : MonoBehaviour
     /// </summary>
     public void EventTriggerChoiceCheck(Collider2D collision)
     {
-        // An exception anywhere inside ends the call at that point and is not logged. Likely
+        // An exception anywhere inside ends the call at that point and is logged. Likely
         // causes are a missing InteractionObject, FireRockFall, AdultTileManager or BoxCollider2D,
         // or a missing child at index 3. Steps already run in the current case stay applied, and
         // the rewind flag and collider change after the switch are not reached.
