@@ -2,8 +2,8 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// J11: Escape does what each screen's UserInputBackkey.type says.
-// J13 (rest): the network wait popup hides itself after 12 s with the network notice; while shown, taps are ignored.
+// Escape does what each screen's UserInputBackkey.type says.
+// The network wait popup hides itself after 12 s with the network notice; while shown, taps are ignored.
 public class BackKeyTests
 {
     static Transform Menu(MainMenuManager m) => m.transform.parent;

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// J16 (death and endings) and J17 (the rewind with its look-back texts).
+// Death and endings, and the rewind with its look-back texts.
 public class EndingRewindTests
 {
     static PlayerStateManager P => PlayerStateManager.Instance;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// J8: the gallery shows unlocked photos and plays them; the achievements page shows each row's progress;
+// The gallery shows unlocked photos and plays them; the achievements page shows each row's progress;
 // completed achievements light their icons; Home/Gallery swap the backgrounds behind the curtain.
 public class GalleryTests
 {

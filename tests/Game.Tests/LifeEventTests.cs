@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 using Random = UnityEngine.Random;
 
-// J15: touching and choosing interaction tiles runs the life events (PlayerObjects.4/.5/.6 and the tile components).
+// Touching and choosing interaction tiles runs the life events (PlayerObjects and the tile components).
 public class LifeEventTests
 {
     static PlayerStateManager PS => PlayerStateManager.Instance;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// J13: achievement notices queue and show one at a time for 3 s each.
+// Achievement notices queue and show one at a time for 3 s each.
 public class NoticeTests
 {
     [Fact]

@@ -1,8 +1,8 @@
 using UnityEngine;
 using Xunit;
 
-// J9: the language picker and the pause menu's labels per language.
-// J10: the options panel in the menu, the pause overlay in play, and their settings, links, exit panel and sign-in.
+// The language picker and the pause menu's labels per language.
+// The options panel in the menu, the pause overlay in play, and their settings, links, exit panel and sign-in.
 public class OptionsTests
 {
     static OptionButtonManager Op => OptionButtonManager.Instance;

@@ -4,7 +4,7 @@ using UnityEngine;
 
 /// <summary>The play level of the scene "Main" (MainScene.Build), reached through what the scene holds, and the map tiles a test places.</summary>
 /// <remarks>
-/// Use (J14-J17 tests):
+/// Use (the play, life event, ending and rewind tests):
 ///   PlayScene.Build(tap, dataFolder) -> MainMenuManager: Scene.Menu(...) and one frame run (singletons set).
 ///   PlayScene.Story(...) -> MainMenuManager: Build(...), then the "Story" tap (MainButtonManager.Start_Button) and one frame.
 ///   PlayScene.Player -> PlayerObjectManager.ins (world x 0); Player.playerObjects[a] is the object of appearance a.

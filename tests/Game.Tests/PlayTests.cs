@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// J14: "Story" starts the run, the map scrolls, door tiles change the life stage (appearance, music) and the job.
+// "Story" starts the run, the map scrolls, door tiles change the life stage (appearance, music) and the job.
 public class PlayTests
 {
     static GameObject MenuButton(MainMenuManager m, int i) => m.transform.parent.GetChild(1).GetChild(i).gameObject;

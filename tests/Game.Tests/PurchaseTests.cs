@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.Purchasing;
 using Xunit;
 
-// J5: gem packs through the billing stand-in (unpaid unless the test pays), and the police offer.
+// Gem packs through the billing stand-in (unpaid unless the test pays), and the police offer.
 public class PurchaseTests
 {
     static Transform Panel => MainMenuManager.Instance.transform.parent.GetChild(4).GetChild(0);

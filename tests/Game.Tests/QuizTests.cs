@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// J7 personality quiz: 30 gems to start, five pages of marked answers, the result and its character type.
+// Personality quiz: 30 gems to start, five pages of marked answers, the result and its character type.
 public class QuizTests
 {
     MainMenuManager m;

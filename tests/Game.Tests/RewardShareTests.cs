@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// J2 free reward (skip tickets or the rewarded video; per-slot gems and cooldowns) and J3 share (10 gems once).
+// Free reward (skip tickets or the rewarded video; per-slot gems and cooldowns) and share (10 gems once).
 public class RewardShareTests
 {
     static readonly int[] SlotGems = { 4, 4, 5, 5, 6, 6, 6, 7, 8 };

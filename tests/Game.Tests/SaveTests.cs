@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.Purchasing;
 using Xunit;
 
-// J12: what the player earns is saved locally, loaded when the menu starts, and backed up.
+// What the player earns is saved locally, loaded when the menu starts, and backed up.
 public class SaveTests
 {
     [Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// J4 gem shop (buying, group rules, shortage, owned items, exits) and J6 coupon (local codes, server refusal).
+// Gem shop (buying, group rules, shortage, owned items, exits) and coupon (local codes, server refusal).
 public class ShopTests
 {
     MainMenuManager m;
@@ -149,7 +149,7 @@ public class ShopTests
         Assert.Empty(EngineHost.errors);
     }
 
-    // J6
+    // Coupon
     GameObject Coupon => shop.GetChild(3).gameObject;
 
     void Enter(string code)

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// J1: the title shows with the start music; the first tap fades it and shows the menu; a restart skips it.
+// The title shows with the start music; the first tap fades it and shows the menu; a restart skips it.
 public class StartTests
 {
     static GameObject MenuButtons(MainMenuManager m) => m.transform.parent.GetChild(1).gameObject;
