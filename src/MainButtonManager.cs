@@ -641,18 +641,18 @@ public class MainButtonManager : MonoBehaviour
     {
 
         // obj_pos_num must be set by a photo click first. It indexes the photo child directly.
-        GameObject temp = MainMenuManager.Instance.gameObject.transform.parent.GetChild(3).GetChild(0).GetChild(3).GetChild(1).GetChild(MainMenuManager.Instance.obj_pos_num).gameObject;
+        GameObject photo = MainMenuManager.Instance.gameObject.transform.parent.GetChild(3).GetChild(0).GetChild(3).GetChild(1).GetChild(MainMenuManager.Instance.obj_pos_num).gameObject;
 
 
         //On 사진, Play
         MainMenuManager.Instance.gameObject.transform.parent.GetChild(3).GetChild(0).GetChild(3).GetChild(0).gameObject.SetActive(false);//메세지 창.
-        temp.SetActive(true); //해당 사진 활성화
+        photo.SetActive(true); //해당 사진 활성화
 
         MainMenuManager.Instance.gameObject.transform.parent.GetChild(3).GetChild(0).GetChild(3).GetChild(1).GetComponent<UI2DSprite>().enabled = true;
 
         // Frame rate scales with frame count, so every clip plays in about 1.4 seconds. Example:
         // 20 frames give 14 fps.
-        temp.GetComponent<UI2DSpriteAnimation>().framesPerSecond = (int)(temp.GetComponent<UI2DSpriteAnimation>().frames.Length * 0.7f);
+        photo.GetComponent<UI2DSpriteAnimation>().framesPerSecond = (int)(photo.GetComponent<UI2DSpriteAnimation>().frames.Length * 0.7f);
 
         SoundManager.PlaySound("15_sfx_MenuPick");
     }
@@ -1355,9 +1355,9 @@ public class MainButtonManager : MonoBehaviour
         }
         else
         {
-            int temp = SoundManager.GetAdTime();
-            temp++;
-            SoundManager.SetAdTime(temp);
+            int adTime = SoundManager.GetAdTime();
+            adTime++;
+            SoundManager.SetAdTime(adTime);
         }
 
     }
@@ -1580,7 +1580,7 @@ public class MainButtonManager : MonoBehaviour
 
     public void Char_next_list(GameObject bg2)
     {
-        bool temp = false;
+        bool answerChosen = false;
 
         for (int i = 0; i < 5; i++)
         {
@@ -1588,11 +1588,11 @@ public class MainButtonManager : MonoBehaviour
             // been marked by List_Sellect_Button.
             if (bg2.transform.GetChild(2).GetChild(i + 1).GetComponent<UILabel>().color == Color.red)
             {
-                temp = true;
+                answerChosen = true;
             }
         }
 
-        if (temp == true)
+        if (answerChosen == true)
         {
             for (int i = 0; i < 5; i++)
             {
@@ -1601,13 +1601,13 @@ public class MainButtonManager : MonoBehaviour
                     // Score strings are stored as five comma-separated integers per answer, in a
                     // flat list of 5 answers per page. page_count is 1-based here, so page 1 reads
                     // entries 0..4. Example: page 2, answer 3 reads entry 3 + 1*5 = 8.
-                    string[] score_temp = MainMenuManager.Instance.char_list_score[i + (MainMenuManager.Instance.page_count - 1) * 5].Split(new char[] { ',' });
+                    string[] answerScores = MainMenuManager.Instance.char_list_score[i + (MainMenuManager.Instance.page_count - 1) * 5].Split(new char[] { ',' });
                     for (int j = 0; j < 5; j++)
                     {
                         // Convert.ToInt32 throws on a non-numeric field, and fewer than five
                         // fields throws an index error. Each score string must therefore hold
                         // exactly five integers.
-                        MainMenuManager.Instance.char_list_endScore[j] += System.Convert.ToInt32(score_temp[j]);
+                        MainMenuManager.Instance.char_list_endScore[j] += System.Convert.ToInt32(answerScores[j]);
 
                     }
                 }

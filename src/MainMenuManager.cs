@@ -123,8 +123,8 @@ public class MainMenuManager : MonoBehaviour
 
         // Every coupon flag is cleared on each scene load, so any value set in the inspector never
         // survives to play.
-        for(int ab = 0; ab < localCoupon.Length; ab++){
-            localCoupon[ab] = false;
+        for(int i = 0; i < localCoupon.Length; i++){
+            localCoupon[i] = false;
         }
 
         title_Logo = GameObject.Find("UI Root/Title_Logo").GetComponent<Transform>();
@@ -138,13 +138,13 @@ public class MainMenuManager : MonoBehaviour
 
         ga_State = new bool[list_Ga_Obj.Length];
 
-        for (int a = 0; a < list_obj.Length; a++)
+        for (int i = 0; i < list_obj.Length; i++)
         {   
             // Reads the target from the label at child 3, then child 2, taking the text after "/".
             // For example, "3/25" gives 25. int.Parse throws if that text is not a plain integer,
             // and with no "/" the whole text is parsed.
-            string end_value = list_obj[a].transform.GetChild(3).GetChild(2).GetComponent<UILabel>().text.Substring(list_obj[a].transform.GetChild(3).GetChild(2).GetComponent<UILabel>().text.IndexOf("/") + 1);
-            list_data_end[a] = int.Parse(end_value);
+            string end_value = list_obj[i].transform.GetChild(3).GetChild(2).GetComponent<UILabel>().text.Substring(list_obj[i].transform.GetChild(3).GetChild(2).GetComponent<UILabel>().text.IndexOf("/") + 1);
+            list_data_end[i] = int.Parse(end_value);
         }
 
         // loadState is set true by Restart_Button, so a reload after restart skips the title logo

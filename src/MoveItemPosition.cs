@@ -3,10 +3,10 @@ using UnityEngine;
 public class MoveItemPosition : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
-	    // Needs at least two MiddleCoinPattern children; li[0] and li[1] follow hierarchy order.
-	    MiddleCoinPattern[] li = GetComponentsInChildren<MiddleCoinPattern>();
-	    Vector2 position1 = li[0].transform.localPosition;
-	    Vector2 position2 = li[1].transform.localPosition;
+	    // Needs at least two MiddleCoinPattern children; patterns[0] and patterns[1] follow hierarchy order.
+	    MiddleCoinPattern[] patterns = GetComponentsInChildren<MiddleCoinPattern>();
+	    Vector2 position1 = patterns[0].transform.localPosition;
+	    Vector2 position2 = patterns[1].transform.localPosition;
 
 	    // Only x changes; y is kept.
 	    if(PlayerStateManager.Instance.isMarried)
@@ -15,8 +15,8 @@ public class MoveItemPosition : MonoBehaviour {
             position2.x = 7200;
 	    }
 	    
-	    li[0].transform.localPosition = position1;
-        li[1].transform.localPosition = position2;
+	    patterns[0].transform.localPosition = position1;
+        patterns[1].transform.localPosition = position2;
 	}
 	
 	// Update is called once per frame

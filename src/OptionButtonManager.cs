@@ -259,11 +259,11 @@ public class OptionButtonManager : MonoBehaviour
 
     public UILabel uILabel;
 
-    void SetFalsePauseGameDoingUI(GameObject tmp)
+    void SetFalsePauseGameDoingUI(GameObject pauseUI)
     {
-        if (tmp.activeInHierarchy == true)
+        if (pauseUI.activeInHierarchy == true)
         {
-            tmp.SetActive(false);
+            pauseUI.SetActive(false);
         }
     }
 
@@ -642,9 +642,8 @@ public class OptionButtonManager : MonoBehaviour
         if (!Social.localUser.authenticated)
         {
             Debug.Log("somethings wrong..");
-            int x = MainButtonManager.Instance.lig_language;
 
-            switch (x)
+            switch (MainButtonManager.Instance.lig_language)
             {
                 case 0:
                     ServerManager.instance.ShowPopup("로그인이 필요합니다.");

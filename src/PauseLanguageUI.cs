@@ -49,9 +49,7 @@ public class PauseLanguageUI : MonoBehaviour
         }
 
 
-        string jsonString;
-        jsonString = Resources.Load<TextAsset>(name).text;
-        pAUSEMENUText = UnityEngine.JsonUtility.FromJson<PAUSEMENUText>(jsonString);
+        pAUSEMENUText = UnityEngine.JsonUtility.FromJson<PAUSEMENUText>(Resources.Load<TextAsset>(name).text);
     }
 
     void SettingTextData()

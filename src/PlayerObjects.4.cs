@@ -53,7 +53,6 @@ public partial class PlayerObjects : MonoBehaviour
                     }
 
                 }
-                var inter = targetObject;
                 // The flag is cleared before the replay runs, so a tile that stays in contact
                 // replays only once per rewind pass.
                 targetObject.isRewindObject = false;
@@ -62,12 +61,12 @@ public partial class PlayerObjects : MonoBehaviour
                 // tile itself has changed since.
                 if (stackInter.interaction.isPlayerInteractive == true)
                 {
-                    RewindInterAction(inter, stackInter);
+                    RewindInterAction(targetObject, stackInter);
                 }
                 else
                 {
 
-                    JustRewindAction(inter, stackInter);
+                    JustRewindAction(targetObject, stackInter);
                 }
             }
         }
@@ -181,20 +180,20 @@ public partial class PlayerObjects : MonoBehaviour
                     if (PlayerStateManager.Instance.playerAgeState != "Adult")
                     {
                         // 학생의 상태 체크 후 그 상태에 정유틸 방식 적용. 
-                        int[] tmpBad = new int[5];
-                        tmpBad[0] = PlayerStateManager.Instance.studentTileBook;
-                        tmpBad[1] = PlayerStateManager.Instance.studentTileDoctor;
-                        tmpBad[2] = PlayerStateManager.Instance.studentTileDrawing;
-                        tmpBad[3] = PlayerStateManager.Instance.studentTileSoccer;
-                        tmpBad[4] = PlayerStateManager.Instance.studentTileMusic;
+                        int[] tileCounts = new int[5];
+                        tileCounts[0] = PlayerStateManager.Instance.studentTileBook;
+                        tileCounts[1] = PlayerStateManager.Instance.studentTileDoctor;
+                        tileCounts[2] = PlayerStateManager.Instance.studentTileDrawing;
+                        tileCounts[3] = PlayerStateManager.Instance.studentTileSoccer;
+                        tileCounts[4] = PlayerStateManager.Instance.studentTileMusic;
                         // The result is read at indexes 0 through 8, so it must have at least nine
                         // entries even though five tile counts go in. Any index past its length
                         // throws here.
-                        var tmpTrueFalse = GameStateManager.Instance.JungDDa(tmpBad);
+                        var tmpTrueFalse = GameStateManager.Instance.JungDDa(tileCounts);
                         // This counts only the jobs that can appear in the selection menu. Indexes
                         // 0 and 6 set a job name but never add to the count, so they can never
                         // open the menu on their own.
-                        int tmpJungDDaKangWon = 0;
+                        int jobCount = 0;
 
 
                         // The checks run in index order and each true flag overwrites
@@ -207,31 +206,31 @@ public partial class PlayerObjects : MonoBehaviour
 
                         if (tmpTrueFalse[1])
                         {
-                            tmpJungDDaKangWon++;
+                            jobCount++;
                             PlayerStateManager.Instance.playerJobName = "Doctor";
                         }
 
                         if (tmpTrueFalse[2])
                         {
-                            tmpJungDDaKangWon++;
+                            jobCount++;
                             PlayerStateManager.Instance.playerJobName = "Universe";
                         }
 
                         if (tmpTrueFalse[3])
                         {
-                            tmpJungDDaKangWon++;
+                            jobCount++;
                             PlayerStateManager.Instance.playerJobName = "Artist";
                         }
 
                         if (tmpTrueFalse[4])
                         {
-                            tmpJungDDaKangWon++;
+                            jobCount++;
                             PlayerStateManager.Instance.playerJobName = "SoccerPlayer";
                         }
 
                         if(tmpTrueFalse[5])
                         {
-                            tmpJungDDaKangWon++;
+                            jobCount++;
                             PlayerStateManager.Instance.playerJobName = "Singer";
                         }
 
@@ -254,13 +253,13 @@ public partial class PlayerObjects : MonoBehaviour
 
                         if (tmpTrueFalse[7])
                         {
-                            tmpJungDDaKangWon++;
+                            jobCount++;
                             PlayerStateManager.Instance.playerJobName = "Police";
                         }
 
                         if (tmpTrueFalse[8])
                         {
-                            tmpJungDDaKangWon++;
+                            jobCount++;
                             PlayerStateManager.Instance.playerJobName = "FireWorker";
                         }
 
@@ -269,51 +268,51 @@ public partial class PlayerObjects : MonoBehaviour
                         // the end or leaves null frames. The mapping is index 1→spr_job_kind[0]
                         // through 5→[4], 7→[5] and 8→[6]. For example, flags 2 and 7 make a
                         // two-frame array {spr_job_kind[1], spr_job_kind[5]}.
-                        if (tmpJungDDaKangWon >= 2)
+                        if (jobCount >= 2)
                         {
-                            GameStateManager.Instance.spr_job_kind_sellect = new Sprite[tmpJungDDaKangWon];
+                            GameStateManager.Instance.spr_job_kind_sellect = new Sprite[jobCount];
 
-                            int tmpForDDD = 0;
+                            int frame = 0;
                             if (tmpTrueFalse[1])
                             {
-                                GameStateManager.Instance.spr_job_kind_sellect[tmpForDDD] = GameStateManager.Instance.spr_job_kind[0];
-                                tmpForDDD++;
+                                GameStateManager.Instance.spr_job_kind_sellect[frame] = GameStateManager.Instance.spr_job_kind[0];
+                                frame++;
                             }
 
                             if (tmpTrueFalse[2])
                             {
-                                GameStateManager.Instance.spr_job_kind_sellect[tmpForDDD] = GameStateManager.Instance.spr_job_kind[1];
-                                tmpForDDD++;
+                                GameStateManager.Instance.spr_job_kind_sellect[frame] = GameStateManager.Instance.spr_job_kind[1];
+                                frame++;
                             }
 
                             if (tmpTrueFalse[3])
                             {
-                                GameStateManager.Instance.spr_job_kind_sellect[tmpForDDD] = GameStateManager.Instance.spr_job_kind[2];
-                                tmpForDDD++;
+                                GameStateManager.Instance.spr_job_kind_sellect[frame] = GameStateManager.Instance.spr_job_kind[2];
+                                frame++;
                             }
 
                             if (tmpTrueFalse[4])
                             {
-                                GameStateManager.Instance.spr_job_kind_sellect[tmpForDDD] = GameStateManager.Instance.spr_job_kind[3];
-                                tmpForDDD++;
+                                GameStateManager.Instance.spr_job_kind_sellect[frame] = GameStateManager.Instance.spr_job_kind[3];
+                                frame++;
                             }
 
                             if (tmpTrueFalse[5])
                             {
-                                GameStateManager.Instance.spr_job_kind_sellect[tmpForDDD] = GameStateManager.Instance.spr_job_kind[4];
-                                tmpForDDD++;
+                                GameStateManager.Instance.spr_job_kind_sellect[frame] = GameStateManager.Instance.spr_job_kind[4];
+                                frame++;
                             }
 
                             if (tmpTrueFalse[7])
                             {
-                                GameStateManager.Instance.spr_job_kind_sellect[tmpForDDD] = GameStateManager.Instance.spr_job_kind[5];
-                                tmpForDDD++;
+                                GameStateManager.Instance.spr_job_kind_sellect[frame] = GameStateManager.Instance.spr_job_kind[5];
+                                frame++;
                             }
 
                             if (tmpTrueFalse[8])
                             {
-                                GameStateManager.Instance.spr_job_kind_sellect[tmpForDDD] = GameStateManager.Instance.spr_job_kind[6];
-                                tmpForDDD++;
+                                GameStateManager.Instance.spr_job_kind_sellect[frame] = GameStateManager.Instance.spr_job_kind[6];
+                                frame++;
                             }
 
                             // This needs the player object to have at least eight children, with

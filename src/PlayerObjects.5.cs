@@ -50,8 +50,7 @@ public partial class PlayerObjects : MonoBehaviour
                 case 60138://------------------------소방수기본
                     PlayerInvisible();
                     // 70 is the success percentage, and no purchase changes it here.
-                    float per1 = 70f;
-                    if (GameStateManager.Instance.Percent_Calculation(per1))//      => 성공이면
+                    if (GameStateManager.Instance.Percent_Calculation(70f))//      => 성공이면
                     {
                         // Success uses object state 1 and failure uses state 2. Both stop
                         // horizontal map movement.
@@ -87,8 +86,7 @@ public partial class PlayerObjects : MonoBehaviour
                     break;
 
                 case 60140:
-                    float per2 = 70f;
-                    if (GameStateManager.Instance.Percent_Calculation(per2))
+                    if (GameStateManager.Instance.Percent_Calculation(70f))
                     {
                         // Both outcomes set object state 1, playerActiveState 13 and no jumping.
                         // They differ in rewards versus the falling rock and death.
@@ -152,8 +150,7 @@ public partial class PlayerObjects : MonoBehaviour
                 case 60141://
                     // This matches 60140 except for playerActiveState 12, the isFiremanDead flag
                     // and rock argument 0.
-                    float per3 = 70f;
-                    if (GameStateManager.Instance.Percent_Calculation(per3))
+                    if (GameStateManager.Instance.Percent_Calculation(70f))
                     {
                         InterActiveObjectStateChange(collision.GetComponent<InteractionObject>(), 1, false);//영원히 볼 수 없게 만든다.
                         parentsObject.playerActiveState = 12;//불구경했다
@@ -1388,19 +1385,19 @@ public partial class PlayerObjects : MonoBehaviour
 
                 case 60041:
                     // suspectorID is read from the touched object itself, not from its children.
-                    int bumi = collision.GetComponent<InteractionObject>().suspectorID;
+                    int suspectId = collision.GetComponent<InteractionObject>().suspectorID;
 
                     // A correct guess means the touched object's suspectorID equals buminNumber.
-                    if (bumi == PlayerStateManager.Instance.buminNumber)
+                    if (suspectId == PlayerStateManager.Instance.buminNumber)
                     {/*범인을찾았다면*/
                         // GetComponentsInChildren also returns the collider's own
                         // InteractionObject. So every suspect under it, the touched one included,
                         // gets the same state and loses its choice. The state is written directly
                         // here, not through InterActiveObjectStateChange.
-                        for (int a = 0; a < collision.GetComponentsInChildren<InteractionObject>().Length; a++)
+                        for (int i = 0; i < collision.GetComponentsInChildren<InteractionObject>().Length; i++)
                         {
-                            collision.GetComponentsInChildren<InteractionObject>()[a].state = 1;
-                            collision.GetComponentsInChildren<InteractionObject>()[a].isChoiceActive = false;
+                            collision.GetComponentsInChildren<InteractionObject>()[i].state = 1;
+                            collision.GetComponentsInChildren<InteractionObject>()[i].isChoiceActive = false;
                         }
 
                         FontEffectManager.instance.OccerEffect(transform.position, 80019, new Vector2(0.3f, -0.2f));
@@ -1424,10 +1421,10 @@ public partial class PlayerObjects : MonoBehaviour
                     {
                         FontEffectManager.instance.OccerEffect(transform.position, 80014, new Vector2(0.3f, -0.2f));
 
-                        for (int a = 0; a < collision.GetComponentsInChildren<InteractionObject>().Length; a++)
+                        for (int i = 0; i < collision.GetComponentsInChildren<InteractionObject>().Length; i++)
                         {
-                            collision.GetComponentsInChildren<InteractionObject>()[a].state = 2;
-                            collision.GetComponentsInChildren<InteractionObject>()[a].isChoiceActive = false;
+                            collision.GetComponentsInChildren<InteractionObject>()[i].state = 2;
+                            collision.GetComponentsInChildren<InteractionObject>()[i].isChoiceActive = false;
                         }
                         collision.GetComponent<InteractionObject>().isInterActive = true;
                         PlayerStateManager.Instance.isPoliceSuccess = 2;

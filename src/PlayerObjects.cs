@@ -33,13 +33,13 @@ public partial class PlayerObjects : MonoBehaviour
 
         if (firstCheck == 2)
         {
-            InteractionObject a = new InteractionObject();
-            RewindStateStruct r = new RewindStateStruct();
-            JustRewindAction(a, r);
-            RewindInterAction(a, r);
-            Collider2D s = new Collider2D();
-            EventTriggerChoiceCheck(s);
-            EventTriggerCheck(a, s);
+            InteractionObject interaction = new InteractionObject();
+            RewindStateStruct rewindState = new RewindStateStruct();
+            JustRewindAction(interaction, rewindState);
+            RewindInterAction(interaction, rewindState);
+            Collider2D trigger = new Collider2D();
+            EventTriggerChoiceCheck(trigger);
+            EventTriggerCheck(interaction, trigger);
             Destroy(gameObject);
         }
         else
@@ -106,20 +106,20 @@ public partial class PlayerObjects : MonoBehaviour
     /// </summary>
     public void CheckItemCourutine(bool value, Collider2D target)
     {
-        TileManager b = target.gameObject.GetComponentInParent<TileManager>();
-        CoinPatternManager a = b.GetComponentInChildren<CoinPatternManager>();
-        a.isCoinStop = value;
+        TileManager tile = target.gameObject.GetComponentInParent<TileManager>();
+        CoinPatternManager coinPattern = tile.GetComponentInChildren<CoinPatternManager>();
+        coinPattern.isCoinStop = value;
     }
 
     public void StartItemCoututine(Collider2D target)
     {
-        TileManager b = target.gameObject.GetComponentInParent<TileManager>();
-        CoinPatternManager a = b.GetComponentInChildren<CoinPatternManager>();
+        TileManager tile = target.gameObject.GetComponentInParent<TileManager>();
+        CoinPatternManager coinPattern = tile.GetComponentInChildren<CoinPatternManager>();
         // Re-entering a StartItem trigger does not start a second creation coroutine once coins
         // exist.
-        if (a.isCoinCreated == false)
+        if (coinPattern.isCoinCreated == false)
         {
-            a.StartCreatingItmeCourutine();
+            coinPattern.StartCreatingItmeCourutine();
         }
     }
 
@@ -144,12 +144,12 @@ public partial class PlayerObjects : MonoBehaviour
         {
             if (collision.GetComponent<InteractionObject>() != null)
             {
-                InteractionObject a = collision.GetComponent<InteractionObject>();
-                tmpInteractiveId = a.interactionID;
+                InteractionObject interaction = collision.GetComponent<InteractionObject>();
+                tmpInteractiveId = interaction.interactionID;
                 // The choice prompt sprite is only switched on in forward play.
-                if (a.isChoiceActive && !GameStateManager.Instance.IsRewind)
+                if (interaction.isChoiceActive && !GameStateManager.Instance.IsRewind)
                     ChoiceButtonManager.instance.ChangeSprite(true);
-                EventTriggerCheck(a, collision);
+                EventTriggerCheck(interaction, collision);
             }
             // Runs for every collider by name, whether or not it has an InteractionObject.
             NewCheckPlay(collision.name, collision.gameObject);

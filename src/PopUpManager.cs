@@ -42,9 +42,9 @@ public class PopUpManager : MonoBehaviour
         if (list_str.Count == 0)
         {
             list_str.Add(str);
-            GameObject tmp = Instantiate(popup_Ui, target.position, Quaternion.identity);
-            tmp.transform.SetParent(gameObject.transform);
-            tmp.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f);
+            GameObject popup = Instantiate(popup_Ui, target.position, Quaternion.identity);
+            popup.transform.SetParent(gameObject.transform);
+            popup.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f);
         }
         else
         {

@@ -43,9 +43,9 @@ public class PopUpUiCtl : MonoBehaviour
 
         if (PopUpManager.Instance.list_str.Count != 0)
         {
-            GameObject tmp = Instantiate(PopUpManager.Instance.popup_Ui, PopUpManager.Instance.target.position, Quaternion.identity);
-            tmp.transform.SetParent(PopUpManager.Instance.gameObject.transform);
-            tmp.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f);
+            GameObject popup = Instantiate(PopUpManager.Instance.popup_Ui, PopUpManager.Instance.target.position, Quaternion.identity);
+            popup.transform.SetParent(PopUpManager.Instance.gameObject.transform);
+            popup.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f);
         }
     }
 }
