@@ -18,7 +18,7 @@ public class MapObject : MonoBehaviour
     void Update()
     {
         // The map moves only in state 2 and stays still otherwise.
-        if (GameStateManager.Instance.gameState == 2)
+        if (GameStateManager.Instance.gameState == IndexManager.게임_진행)
         {
             // Scaled per second, e.g. speed (-5, 0) over 0.02 s moves 0.1 units left.
             vector2 = GameStateManager.Instance.entireMapSpeed * Time.deltaTime;

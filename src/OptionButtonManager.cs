@@ -89,7 +89,7 @@ public class OptionButtonManager : MonoBehaviour
 
         // gameState 2 with no car sequence running shows the in-play pause overlay instead of the
         // options panel.
-        if (GameStateManager.Instance.gameState == 2 && !PlayerStateManager.Instance.isCarProcessGoing)
+        if (GameStateManager.Instance.gameState == IndexManager.게임_진행 && !PlayerStateManager.Instance.isCarProcessGoing)
         {
 
             SoundManager.PlaySound("17_sfx_Pause");
@@ -98,7 +98,7 @@ public class OptionButtonManager : MonoBehaviour
 
         // Menu states 0 and 5 open the options panel. The user label shows the Play Games id when
         // logged in, or the device id otherwise.
-        if (GameStateManager.Instance.gameState == 0 || GameStateManager.Instance.gameState == 5)
+        if (GameStateManager.Instance.gameState == IndexManager.게임_로고 || GameStateManager.Instance.gameState == 5)
         {
             if (ServerDataWithLogin.instance.evneniaNewisLogin)
             {
@@ -152,7 +152,7 @@ public class OptionButtonManager : MonoBehaviour
     public void Option_Exit(GameObject Bg)
     {
 
-        if (GameStateManager.Instance.gameState == 2)
+        if (GameStateManager.Instance.gameState == IndexManager.게임_진행)
         {
             optionOn = false;
 
@@ -504,7 +504,7 @@ public class OptionButtonManager : MonoBehaviour
             {
                 if (GameStateManager.Instance.isGameStart)
                 {
-                    GameStateManager.Instance.gameState = 2;
+                    GameStateManager.Instance.gameState = IndexManager.게임_진행;
                 }
             }
         }
@@ -579,7 +579,7 @@ public class OptionButtonManager : MonoBehaviour
     {
         // Same restore path as CloseTheDoor during play. In other states it only hides the panel
         // and resets time.
-        if (GameStateManager.Instance.gameState == 2)
+        if (GameStateManager.Instance.gameState == IndexManager.게임_진행)
         {
             optionOn = false;
 

@@ -77,7 +77,7 @@ public partial class PlayerObjects : MonoBehaviour
             UpdateCloth();
         }
         GetSkill();
-        if (GameStateManager.Instance.start_job_sellect && GameStateManager.Instance.gameState == 2 && Input.GetMouseButtonDown(0))
+        if (GameStateManager.Instance.start_job_sellect && GameStateManager.Instance.gameState == IndexManager.게임_진행 && Input.GetMouseButtonDown(0))
             ApplySelectedJob();
         if (Input.GetKeyDown(KeyCode.S))
         {

@@ -89,7 +89,7 @@ public class UserInputBackkey : MonoBehaviour
 
                 // In state 2 the key opens the last homeExitObj entry unless a rewind is running;
                 // in any other state it shows exitPanel.
-                if (GameStateManager.Instance.gameState == 2)
+                if (GameStateManager.Instance.gameState == IndexManager.게임_진행)
                 {
                     if (GameStateManager.Instance.IsRewind == false)
                     {
