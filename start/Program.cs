@@ -34,8 +34,8 @@ public static class Program
 
     static string Look(Transform t)
     {
-        var a = t.GetComponent<TweenAlpha>();
-        return !t.gameObject.activeInHierarchy || a.value <= 0f ? "hidden" : a.enabled ? $"fading (alpha {a.value:0.00})" : "shown";
+        var alpha = t.GetComponent<TweenAlpha>();
+        return !t.gameObject.activeInHierarchy || alpha.value <= 0f ? "hidden" : alpha.enabled ? $"fading (alpha {alpha.value:0.00})" : "shown";
     }
 }
 
@@ -343,10 +343,10 @@ public static class MainScene
     static UI2DSpriteAnimation Animated(Transform t, string look, int fps)
     {
         Add<UI2DSprite>(t);
-        var a = Add<UI2DSpriteAnimation>(t);
-        a.frames = look == null ? new Sprite[0] : Sprites(look, 4);
-        a.framesPerSecond = fps;
-        return a;
+        var animation = Add<UI2DSpriteAnimation>(t);
+        animation.frames = look == null ? new Sprite[0] : Sprites(look, 4);
+        animation.framesPerSecond = fps;
+        return animation;
     }
 
     static void Manager<T>(Action<T> setup = null) where T : MonoBehaviour
@@ -414,7 +414,7 @@ public static class MainScene
     /// <summary>A widget that fades in (alpha 0 to 1) when shown, after delay seconds.</summary>
     static void Fade(Transform t, float delay = 0f)
     {
-        var a = Add<TweenAlpha>(t);
-        a.from = 0f; a.to = 1f; a.value = 0f; a.duration = 0.5f; a.delay = delay;
+        var alpha = Add<TweenAlpha>(t);
+        alpha.from = 0f; alpha.to = 1f; alpha.value = 0f; alpha.duration = 0.5f; alpha.delay = delay;
     }
 }
