@@ -474,7 +474,7 @@ public class MainButtonManager : MonoBehaviour
                 }
                 else
                 {
-                    MainMenuManager.Instance.list_obj[i].transform.GetChild(3).GetChild(0).GetComponent<UI2DSprite>().fillAmount = (float)MainMenuManager.Instance.list_data[i] / (float)MainMenuManager.Instance.list_data_end[i];
+                    MainMenuManager.Instance.list_obj[i].transform.GetChild(3).GetChild(0).GetComponent<UI2DSprite>().fillAmount = (float)MainMenuManager.Instance.list_data[i] / MainMenuManager.Instance.list_data_end[i];
                 }
             }
             MainMenuManager.Instance.gameObject.transform.parent.GetChild(3).GetChild(0).gameObject.SetActive(false);
